@@ -49,11 +49,11 @@ namespace Alert
 				{
 					// Monitor.Exit in the finally block pairs with this Enter, and it also runs
 					// when continue leaves the empty-queue path.
-					Monitor.Enter(lockObj);
-					if (buffer.Count == 0)
+					System.Threading.Monitor.Enter(lockObj);
+					if (buffer.Count == 0 && !existFlag)
 					{
 						log.Info("事件队列无数据，消费者等待...");
-						Monitor.Wait(lockObj);
+						System.Threading.Monitor.Wait(lockObj);
 					}
 
 					// A wake from exit, or from a producer that dropped its item because the queue
@@ -68,7 +68,7 @@ namespace Alert
 					log.Error(e.Message, e);
 				}
 				finally{
-					Monitor.Exit(lockObj);
+					System.Threading.Monitor.Exit(lockObj);
 				}
 
 				if (alertData == null)
@@ -114,6 +114,7 @@ namespace Alert
 
 			// The first call starts the consumer and attaches the debug trace listener, so the
 			// trace listener is attached once.
+			lock (lockObj)
 			if (consumeThread == null)
 			{
 				consumeThread = new Thread(new ThreadStart(consume));
@@ -123,15 +124,15 @@ namespace Alert
 				pushEvent += new AlertCallback(pushEventTrace);
 			}
 
-			if (Monitor.TryEnter(lockObj, 500))
+			if (System.Threading.Monitor.TryEnter(lockObj, 500))
 			{
 				if (buffer.Count > 1000)
 					log.Info("缓冲区数据太多，生产者放弃生产");
 				else
 					buffer.Enqueue(alertMessage);
 
-				Monitor.Pulse(lockObj);
-				Monitor.Exit(lockObj);
+				System.Threading.Monitor.Pulse(lockObj);
+				System.Threading.Monitor.Exit(lockObj);
 			}
 		}
 
@@ -145,7 +146,7 @@ namespace Alert
 			existFlag = true;
 			lock (lockObj)
 			{
-				Monitor.Pulse(lockObj);
+				System.Threading.Monitor.Pulse(lockObj);
 			}
 		}
 	}

@@ -110,14 +110,17 @@ namespace DAO
             using (var command = new System.Data.SQLite.SQLiteCommand(conn))
             {
                 conn.Open();
+                // Foreign keys are switched on before the transaction (SQLite ignores the pragma
+                // inside one), so the deletes cascade to tbUnitDevice.
+                command.CommandText = "PRAGMA foreign_keys=ON;";
+                command.ExecuteNonQuery();
                 // The unit delete and every device delete commit together, or none of them do.
                 var transaction = conn.BeginTransaction();
                 try
                 {
                     String sql;
-                    // The unit row goes first, with foreign keys switched on for this connection
-                    // before any device row is removed.
-                    sql = String.Format("PRAGMA foreign_keys=ON;delete from tbUnit where id = {0};", unitId);
+                    // The unit row goes first.
+                    sql = String.Format("delete from tbUnit where id = {0};", unitId);
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
 

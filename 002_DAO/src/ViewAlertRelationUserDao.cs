@@ -32,18 +32,16 @@ namespace DAO
             String sql = String.Empty;
             switch ((SolarType.AlertType)message.type)
             {
-                case SolarType.AlertType.offline:
-                case SolarType.AlertType.oline:
-                    // For online and offline alerts, every relation of kind all or device matches.
-                    // The format string has no placeholder for the device id, so the device is not
-                    // part of the filter.
-                    sql = String.Format(@"select * from ({0}) where relationType = {1} or relationType = {2};",
+                case SolarType.AlertType.DEVICE:
+                    // For online and offline alerts, relations of kind all match, and relations of
+                    // kind device match for this alert's device.
+                    sql = String.Format(@"select * from ({0}) where relationType = {1} or (relationType = {2} and deviceId = {3});",
                         baseSql,
-                        (int)SolarType.EAlertRelationType.all,
-                        (int)SolarType.EAlertRelationType.device,
+                        (int)SolarType.EAlertRelationType.ALL,
+                        (int)SolarType.EAlertRelationType.DEVICE_ALL,
                         message.deviceId);
                     break;
-                case SolarType.AlertType.cmd:
+                case SolarType.AlertType.SYSTEM:
                     // Command alerts reach relations of kind all, plus signal-list and alarm
                     // relations for this alert's device.
                     sql = String.Format(@"select * from ({0}) 
@@ -51,14 +49,14 @@ namespace DAO
                                            or (relationType = {2} and deviceId = {3}) 
                                            or (relationType = {4} and deviceId = {5});",
                         baseSql,
-                        (int)SolarType.EAlertRelationType.all,
-                        (int)SolarType.EAlertRelationType.signalList,
+                        (int)SolarType.EAlertRelationType.ALL,
+                        (int)SolarType.EAlertRelationType.DEVICE_ALL,
                         message.deviceId,
-                        (int)SolarType.EAlertRelationType.alarm,
+                        (int)SolarType.EAlertRelationType.DEVICE_FUNCTION_CODE_04,
                         message.deviceId);
                     break;
-                case SolarType.AlertType.over:
-                case SolarType.AlertType.sensor:
+                case SolarType.AlertType.SIGNAL04:
+                case SolarType.AlertType.SIGNAL03:
                     // Threshold and sensor alerts reach relations of kind all and signal-list
                     // relations for the device. They also reach signal-alert relations tied to
                     // both the device and this exact signal address.
@@ -67,15 +65,15 @@ namespace DAO
                                            or (relationType = {2} and deviceId = {3})
                                            or (relationType = {4} and deviceId = {5} and signalAddress = {6});",
                         baseSql,
-                        (int)SolarType.EAlertRelationType.all,
-                        (int)SolarType.EAlertRelationType.signalList,
+                        (int)SolarType.EAlertRelationType.ALL,
+                        (int)SolarType.EAlertRelationType.DEVICE_ALL,
                         message.deviceId,
-                        (int)SolarType.EAlertRelationType.signalAlert,
+                        (int)SolarType.EAlertRelationType.DEVICE_FUNCTION_CODE_03,
                         message.deviceId,
                         message.signalId);
                     break;
-                case SolarType.AlertType.occur:
-                case SolarType.AlertType.recovery:
+                case SolarType.AlertType.SIGNAL02:
+                case SolarType.AlertType.SIGNAL01:
                     // Occur and recovery alerts follow the same rule, but the per-signal match
                     // uses switch-alert relations.
                     sql = String.Format(@"select * from ({0}) 
@@ -83,10 +81,10 @@ namespace DAO
                                            or (relationType = {2} and deviceId = {3})
                                            or (relationType = {4} and deviceId = {5} and signalAddress = {6});",
                         baseSql,
-                        (int)SolarType.EAlertRelationType.all,
-                        (int)SolarType.EAlertRelationType.signalList,
+                        (int)SolarType.EAlertRelationType.ALL,
+                        (int)SolarType.EAlertRelationType.DEVICE_ALL,
                         message.deviceId,
-                        (int)SolarType.EAlertRelationType.switchAlert,
+                        (int)SolarType.EAlertRelationType.DEVICE_FUNCTION_CODE_02,
                         message.deviceId,
                         message.signalId);
                     break;

@@ -24,24 +24,24 @@ namespace Monitor
         {
             switch (signal.parse)
             {
-                case SolarType.ParseType.UInt16:
+                case SolarType.ParseType.modbus_uint16:
                     decodeUInt16(data, offset);
                     break;
-                case SolarType.ParseType.Int16:
+                case SolarType.ParseType.modbus_int16:
                     decodeInt16(data, offset);
                     break;
-                case SolarType.ParseType.UInt32:
+                case SolarType.ParseType.modbus_uint32:
                     decodeUInt32(data, offset);
                     break;
-                case SolarType.ParseType.Int32:
+                case SolarType.ParseType.modbus_int32:
                     decodeInt32(data, offset);
                     break;
-                case SolarType.ParseType.SwapUInt32:
+                case SolarType.ParseType.modbus_uint32_swap:
                     decodeUInt32Swap(data,offset);
                     break;
-                case SolarType.ParseType.Float:
+                case SolarType.ParseType.modbus_ex_float:
                     break;
-                case SolarType.ParseType.Float32Ex:
+                case SolarType.ParseType.modbus_ex_double:
                     break;
             }
         }

@@ -92,7 +92,7 @@ namespace Monitor
         internal Device(DeviceData device)
         {
             deviceData = device;
-            connectState = EDeviceConnectState.none;
+            connectState = EDeviceConnectState.NONE;
             updateTime = DateTime.MinValue;
             init();
             timer = new System.Threading.Timer(timerCallback);
@@ -254,12 +254,12 @@ namespace Monitor
         {
             log.InfoFormat("设备：{0} 本次轮询结果：{1}", deviceData.name, state ? "成功" : "失败");
             //重连事件
-            if (connectState != EDeviceConnectState.connected && state)
+            if (connectState != EDeviceConnectState.CONNECT_SUCCESS && state)
             {
                 handleConnectEvent();
             }
             //第一次断开
-            else if (connectState != EDeviceConnectState.disconnected && !state)
+            else if (connectState != EDeviceConnectState.CONNECT_FALSE && !state)
             {
                 handleDisconnectEvent();
             }
@@ -268,7 +268,7 @@ namespace Monitor
             {
                 // The state is set after handleConnectEvent, so the reconnect check above sees the
                 // previous state.
-                connectState = EDeviceConnectState.connected;
+                connectState = EDeviceConnectState.CONNECT_SUCCESS;
                 clearReadDataErrorFlag();
                 flip();
             }
@@ -283,7 +283,7 @@ namespace Monitor
             stopTimer();
             // Resetting to none means the first successful poll after restart raises a connect
             // alert again.
-            connectState = EDeviceConnectState.none;
+            connectState = EDeviceConnectState.NONE;
             clearReadDataErrorFlag();
         }
         /// <summary>
@@ -399,14 +399,14 @@ namespace Monitor
                     {
                         log.ErrorFormat("设备名称：{0} 通讯端口：{1} 从机地址：{2} 第一次数据读取失败时间：{3},实际告警触发时间：{4}",
                             deviceData.name,
-                            deviceData.portType == PortType.com ? deviceData.com : deviceData.ip,
+                            deviceData.portType == PortType.MODBUS_SERIAL ? deviceData.com : deviceData.ip,
                             deviceData.slaveId,
                             firstDisconnectDatetime.ToString("yyyy-MM-dd HH:mm:ss"),
                             DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
                     log.InfoFormat("设备名称：{0} 通讯端口：{1} 从机地址：{2} 第一次数据读取失败时间：{3},实际告警触发时间：{4}，期间被轮询次数：{5}",
                         deviceData.name,
-                        deviceData.portType == PortType.com ? deviceData.com : deviceData.ip,
+                        deviceData.portType == PortType.MODBUS_SERIAL ? deviceData.com : deviceData.ip,
                         deviceData.slaveId,
                         firstDisconnectDatetime.ToString("yyyy-MM-dd HH:mm:ss"),
                         DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
@@ -417,7 +417,7 @@ namespace Monitor
             }
             // Reaching this line always marks the device disconnected and raises the offline
             // alert.
-            connectState = EDeviceConnectState.disconnected;
+            connectState = EDeviceConnectState.CONNECT_FALSE;
             AlertData eventData = buildEventData(false);
             alertRevieve(eventData);
         }
@@ -439,7 +439,7 @@ namespace Monitor
             message.dtime = DateTime.Now;//报警时间
             message.deviceId = deviceData.id;//报警设备ID
             message.signalId = 0;//报警信号ID
-            message.type = AlertType.connState;//报警类型
+            message.type = AlertType.DEVICE;//报警类型
             message.isAlert = !state;//是否是报警
             // Connection state is encoded as a value, "1" for connected and "2" for disconnected.
             message.value = state ? "1" : "2";//信号值
@@ -579,6 +579,9 @@ namespace Monitor
 
         private void triggleSaveAlert(bool flag)
         {
+            AlertData eventData = buildEventData(flag);
+            eventData.value = ((int)(flag ? RDeviceStrings.EventType.SAVE_SUCCESS : RDeviceStrings.EventType.SAVE_FALSE)).ToString();
+            alertRevieve(eventData);
         }
     }
 }

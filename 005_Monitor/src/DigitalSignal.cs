@@ -37,7 +37,7 @@ namespace Monitor
 
             AlertData alertMessage = new AlertData();
             // Function code 2 (discrete inputs) gives a DEV_D alert; any other code gives DEV_UD.
-            alertMessage.type = functionCode == 2 ? AlertType.ALERT_TYPE_DEV_D : AlertType.ALERT_TYPE_DEV_UD;
+            alertMessage.type = functionCode == 2 ? AlertType.SIGNAL02 : AlertType.SIGNAL01;
             alertMessage.signalId = signal.address;
             alertMessage.dtime = DateTime.Now;
             alertMessage.value = value.ToString();

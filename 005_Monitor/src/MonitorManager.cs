@@ -75,7 +75,7 @@ namespace Monitor
         public string parseAlertMessage(AlertData alertMessage)
         {
             string alertValue = string.Empty;
-            if (alertMessage.type == AlertType.ALERT_TYPE_SYS)
+            if (alertMessage.type == AlertType.SYSTEM)
             {
                 alertValue = string.Format("{0}->{1}", Model.R.iString.common_system, RSystemStrings.getString(alertMessage.value));
             }
@@ -84,12 +84,12 @@ namespace Monitor
                 // Device alerts with an id that is no longer loaded resolve to "N/A".
                 Device device = getInstance().getDevice(alertMessage.deviceId);
                 if (device == null) return "N/A";
-                if (alertMessage.type == AlertType.ALERT_TYPE_DEV_A)
+                if (alertMessage.type == AlertType.DEVICE)
                 {
                     string deviceName = device.deviceData.name;
                     alertValue = string.Format("{0}->{1}", deviceName, RDeviceStrings.getString(alertMessage.value));
                 }
-                else if (alertMessage.type == AlertType.ALERT_TYPE_DEV_D)
+                else if (alertMessage.type == AlertType.SIGNAL02)
                 {
                     string deviceName = device.deviceData.name;
                     DigitalSignal signal;
@@ -194,7 +194,7 @@ namespace Monitor
             log.Info("系统>>启动通讯");
 
             AlertData alertMessage = new AlertData();
-            alertMessage.type = AlertType.ALERT_TYPE_SYS;
+            alertMessage.type = AlertType.SYSTEM;
             alertMessage.deviceId = 0;
             alertMessage.signalId = 0;
             alertMessage.dtime = DateTime.Now;
@@ -216,7 +216,7 @@ namespace Monitor
             log.Info("用户>>停止通讯");
 
             AlertData alertMessage = new AlertData();
-            alertMessage.type = AlertType.ALERT_TYPE_SYS;
+            alertMessage.type = AlertType.SYSTEM;
             alertMessage.deviceId = 0;
             alertMessage.signalId = 0;
             alertMessage.dtime = DateTime.Now;
@@ -255,7 +255,7 @@ namespace Monitor
             string key;
             // Network and Wi-Fi ports are keyed by "ip:port" and serial ports by their COM name.
             // Devices that share a key share one port object.
-            if (deviceData.portType == PortType.PORT_TCPIP || deviceData.portType == PortType.PORT_WIFI_RTU)
+            if (deviceData.portType == PortType.MODBUS_TCP_IP || deviceData.portType == PortType.MODBUS_WIFI_RTU)
                 key = string.Format("{0}:{1}", deviceData.ip, deviceData.port);
             else
                 key = deviceData.com;
@@ -382,7 +382,7 @@ namespace Monitor
             string key = getKey(device);
 
             //构造TCPIP通讯模式
-            if (device.portType == PortType.PORT_TCPIP)
+            if (device.portType == PortType.MODBUS_TCP_IP)
             {
                 if (portList.ContainsKey(key))
                 {
@@ -401,7 +401,7 @@ namespace Monitor
                 }
             }
             //构造COM通讯模式
-            else if (device.portType == PortType.PORT_COM)
+            else if (device.portType == PortType.MODBUS_SERIAL)
             {
                 if (portList.ContainsKey(key))
                 {
@@ -410,14 +410,15 @@ namespace Monitor
                 }
                 else
                 {
-                    port = new MSerialPort(device.com, device.baudrate, device.dataBit, System.IO.Ports.StopBits.One, System.IO.Ports.Parity.None);
+                    // FormEditDevice stores the combo indexes, which match the StopBits and Parity values.
+                    port = new MSerialPort(device.com, device.baudrate, device.dataBit, (System.IO.Ports.StopBits)device.stopBit, (System.IO.Ports.Parity)device.parity);
                     port.addDevice(d);
                     portList.Add(key, port);
                     if (isPollStart)
                         addPollTask(port);
                 }
             }
-            else if (device.portType == PortType.PORT_WIFI_RTU)
+            else if (device.portType == PortType.MODBUS_WIFI_RTU)
             {
                 if (portList.ContainsKey(key))
                 {

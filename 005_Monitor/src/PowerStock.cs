@@ -76,7 +76,7 @@ namespace Monitor
                 {
                     //对时间进行5分钟的归整
                     int extraMinutes = data.dtime.Minute / 5 * 5;
-                    DateTime myDT = data.dtime.AddMinutes(-1 * data.dtime.Minute).AddMinutes(extraMinutes).AddSeconds(-1 * data.dtime.Second);
+                    DateTime myDT = new DateTime(data.dtime.Year, data.dtime.Month, data.dtime.Day, data.dtime.Hour, extraMinutes, 0);
                     
                     //存储到数据库
                     PowerDao.replaceInto(data.deviceId, myDT, data.power);

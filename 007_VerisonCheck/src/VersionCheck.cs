@@ -56,7 +56,7 @@ namespace VerisonCheck
             Console.WriteLine("开始检查...");
 
             // 判断是否存在该列
-            bool isExist = !SqliteUtil.columnIsExist("data source=|DataDirectory|" + Path.DirectorySeparatorChar + "db"
+            bool isExist = SqliteUtil.columnIsExist("data source=|DataDirectory|" + Path.DirectorySeparatorChar + "db"
                 + Path.DirectorySeparatorChar + "main.db;", "tbDevice", "interruptType");
             if (!isExist)
             {

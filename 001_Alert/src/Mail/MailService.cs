@@ -113,10 +113,10 @@ namespace Alert.Mail
 					// The wait sits inside an if, not a loop, so after waking the queue can still
 					// be empty when exit pulsed; existFlag is checked before dequeuing for that
 					// case.
-					if (buffer.Count == 0)
+					if (buffer.Count == 0 && !existFlag)
 					{
 						log.Info("事件队列无数据，消费者等待...");
-						Monitor.Wait(lockObj);
+						System.Threading.Monitor.Wait(lockObj);
 					}
 
 					// Once exit is requested the thread stops even with mail still queued; queued
@@ -156,7 +156,7 @@ namespace Alert.Mail
 			}
 
 			// If the lock cannot be taken within 500 ms the message is dropped silently.
-			if (Monitor.TryEnter(lockObj, 500))
+			if (System.Threading.Monitor.TryEnter(lockObj, 500))
 			{
 				// The queue is capped: a message arriving when more than 1000 are waiting is
 				// discarded and only logged.
@@ -169,8 +169,8 @@ namespace Alert.Mail
 					mailMesage.Body = message;
 					buffer.Enqueue(mailMesage);
 				}
-				Monitor.Pulse(lockObj);
-				Monitor.Exit(lockObj);
+				System.Threading.Monitor.Pulse(lockObj);
+				System.Threading.Monitor.Exit(lockObj);
 			}
 		}
 
@@ -179,7 +179,7 @@ namespace Alert.Mail
 			existFlag = true;
 			lock (lockObj)
 			{
-				Monitor.Pulse(lockObj);
+				System.Threading.Monitor.Pulse(lockObj);
 			}
 		}
 	}

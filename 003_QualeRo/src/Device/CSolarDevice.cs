@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Monitor.Memento;
 using Monitor;
 using Model;
 
@@ -36,7 +35,7 @@ namespace QualeRo.Device
             // columns or rows.
             if (device == null || dataGridView1.Rows.Count>0)
                 return;
-            bool isconnectted = device.connectState == SolarType.EDeviceConnectState.Success;
+            bool isconnectted = device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS;
             if (device.signalInputRegisters != null || device.signalHoldRegisters != null)
             {
                 dataGridView1.Columns.Add("sigName1", "");
@@ -114,7 +113,7 @@ namespace QualeRo.Device
                 return;
 
             // Nothing is written while disconnected, so cells keep their previous contents.
-            if (device.connectState != SolarType.EDeviceConnectState.Success)     
+            if (device.connectState != SolarType.EDeviceConnectState.CONNECT_SUCCESS)     
                 return;
 
             int tag = 0;

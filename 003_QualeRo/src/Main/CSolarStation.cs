@@ -759,7 +759,7 @@ namespace QualeRo.Main
             XYDiagram diagram = (XYDiagram)chartControl1.Diagram;
             // 查询电站下设备
             //1. 获取设备的ID
-            Dictionary<int, Device> deviceList = MonitorManager.getInstance().getDeviceList();
+            Dictionary<int, Monitor.Device> deviceList = MonitorManager.getInstance().getDeviceList();
             List<int> deviceIds = new List<int>(deviceList.Keys);
             // powerFlag true means the live view of today. Otherwise the day picked in dateTimeP
             // is shown. The range runs from midnight to the next midnight.
@@ -813,8 +813,8 @@ namespace QualeRo.Main
             double dailyEnergy = 0.0;//总daiy
             double capacity = 0.0;// 装机容量统计
             double power = 0.0;  //当前功率统计
-            Dictionary<int, Device> deviceList = MonitorManager.getInstance().getDeviceList();
-            foreach (Device d in deviceList.Values)
+            Dictionary<int, Monitor.Device> deviceList = MonitorManager.getInstance().getDeviceList();
+            foreach (Monitor.Device d in deviceList.Values)
             {
                 // Only inverters add to capacity, power and energy. StationDeviceCount below still
                 // counts every device in the list.
@@ -826,7 +826,7 @@ namespace QualeRo.Main
                     // Online inverters report live counters. For others the energy comes from
                     // stored records. The 1000 passed to DataDao is its own parameter and is kept
                     // as is.
-                    if (invertor.connectState == EDeviceConnectState.online)
+                    if (invertor.connectState == EDeviceConnectState.CONNECT_SUCCESS)
                     {
                         totalEnergy += invertor.totalEnergy;///总efi
                         dailyEnergy += invertor.dailyEnergy;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Model;
-using Model.R;
+using static Model.R;
 using DAO;
 
 namespace QualeRo.Menu
@@ -200,7 +200,7 @@ namespace QualeRo.Menu
 					UserAlertRelationData data = new UserAlertRelationData();
 					data.deviceId = deviceId;
 					data.userId = user.id;
-					data.relationType = SolarType.EAlertRelationType.ALL;
+					data.relationType = SolarType.EAlertRelationType.DEVICE_ALL;
 					data.deviceType = 0;
 					data.signalAddress = 0;
 					UARDList.Add(data);

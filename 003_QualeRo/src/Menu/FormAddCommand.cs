@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 
-using Model.R;
+using static Model.R;
 
 namespace QualeRo.Menu
 {

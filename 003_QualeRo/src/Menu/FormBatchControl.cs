@@ -6,7 +6,7 @@ using System.Threading;
 
 using Monitor;
 using Model;
-using Model.R;
+using static Model.R;
 
 namespace QualeRo.Menu
 {

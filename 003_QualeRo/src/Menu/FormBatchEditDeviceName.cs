@@ -66,7 +66,7 @@ namespace QualeRo.Menu
             {
                 // Looked up again by id at run time, so a device removed after the dialog was
                 // loaded makes getDevice's result the only guard.
-                Device device = monitor.getDevice(mDeviceInfos[i].deviceId); // 得到设备信息
+                Monitor.Device device = monitor.getDevice(mDeviceInfos[i].deviceId); // 得到设备信息
                 if (device.deviceData.deviceTypeId == 1) // 组串式逆变器
                 {
                     try

@@ -59,7 +59,7 @@ namespace QualeRo.Menu
 
         private void FormBatchExport_Load(object sender, System.EventArgs e)
         {
-            Dictionary<int, Device> deviceList = MonitorManager.getInstance().getDeviceList();
+            Dictionary<int, Monitor.Device> deviceList = MonitorManager.getInstance().getDeviceList();
             // Without a device list nothing can be exported, so the button stays disabled.
             if (deviceList == null)
             {
@@ -68,7 +68,7 @@ namespace QualeRo.Menu
             }
             clbDeviceList.Items.Clear();
             CLBDevice item = null;
-            foreach (KeyValuePair<int, Device> pair in deviceList)
+            foreach (KeyValuePair<int, Monitor.Device> pair in deviceList)
             {
                 // Each item keeps the device id from the dictionary key together with the device
                 // name used for the CSV file.
@@ -190,7 +190,7 @@ namespace QualeRo.Menu
         {
             // The device must still be registered with the monitor manager, because its type
             // decides which sid columns get renamed.
-            Device device = MonitorManager.getInstance().getDevice(Id);
+            Monitor.Device device = MonitorManager.getInstance().getDevice(Id);
 
             if (device.deviceType.signalInputRegisters != null)
             {
@@ -416,9 +416,9 @@ namespace QualeRo.Menu
                     DataTable dt = null;
 
                     if ((int)e.Argument == 0)
-                        dt = getData(mDeviceInfos[i].deviceId, mBegin, mEnd);
+                        dt = getData(mDeviceInfos[i].deviceId, mBegin, mEnd.AddDays(1));
                     else
-                        dt = getAlertData(mDeviceInfos[i].deviceId, mBegin, mEnd);
+                        dt = getAlertData(mDeviceInfos[i].deviceId, mBegin, mEnd.AddDays(1));
 
                     // A device with no table, or one without columns, gets no CSV file, but
                     // progress still advances for it. The column check also keeps the

@@ -130,32 +130,32 @@ namespace QualeRo.Menu
                 {
                     deviceData.protocolId = 1;
                     deviceData.capacity = 35;
-                    fileName = "eapv.xml";
+                    deviceData.fileName = "eapv.xml";
                 }
                 else if (child.Attributes["protocoId"].Value.Equals("2"))
                 {
                     deviceData.protocolId = 2;
                     deviceData.capacity = 5;
-                    fileName = "fensaza.xml";
+                    deviceData.fileName = "fensaza.xml";
                 }
                 else if (child.Attributes["protocoId"].Value.Equals("5"))
                 {
                     deviceData.protocolId = 5;
                     deviceData.capacity = 500;
-                    fileName = "eaktf.xml";
+                    deviceData.fileName = "eaktf.xml";
                 }
                 else
                 {
                     deviceData.protocolId = 1;
                     deviceData.capacity = 35;
-                    fileName = "eapv.xml";
+                    deviceData.fileName = "eapv.xml";
                 }
 
                 // A missing portType or "1" means Ethernet with default port 502, and "2" means
                 // serial. Any other value means RTU_TO_TCP with default port 8899.
                 if (child.Attributes["portType"] == null || child.Attributes["portType"].Value.Equals("1"))
                 {
-                    deviceData.portType = SolarType.PortType.ETHERNET;
+                    deviceData.portType = SolarType.PortType.MODBUS_TCP_IP;
                     deviceData.ip = ip;
                     // The default name is the last ip segment plus the slave id, so an ip ending
                     // in .15 with slave 3 gives "15_3". An ip with fewer than four segments throws
@@ -173,7 +173,7 @@ namespace QualeRo.Menu
                 {
                     // Serial entries still get a fixed ip and port 502, so those fields are
                     // filled. Their default name is the com name plus the slave id, e.g. "com1_1".
-                    deviceData.portType = SolarType.PortType.SERIAL_PORT;
+                    deviceData.portType = SolarType.PortType.MODBUS_SERIAL;
                     deviceData.ip = "192.168.162.23";
                     deviceData.port = 502;
                     deviceData.com = child.Attributes["com"] == null ? "com1" : child.Attributes["com"].Value;
@@ -185,7 +185,7 @@ namespace QualeRo.Menu
                 }
                 else
                 {
-                    deviceData.portType = SolarType.PortType.RTU_TO_TCP;
+                    deviceData.portType = SolarType.PortType.MODBUS_WIFI_RTU;
                     deviceData.ip = ip;
                     string[] ipStrs = deviceData.ip.Split('.');
                     deviceData.name = (child.Attributes["name"] == null) ? (ipStrs[3] + "_" + deviceData.slaveId.ToString()) : child.Attributes["name"].Value;
@@ -214,7 +214,7 @@ namespace QualeRo.Menu
                 else
                     dgDeviceInfo.Rows[i].Cells[1].Value = "EA30/35KTLSI";
                 // Column 2 shows the com name for serial devices and the ip for all others.
-                if (datas[i].portType == SolarType.PortType.SERIAL_PORT)
+                if (datas[i].portType == SolarType.PortType.MODBUS_SERIAL)
                     dgDeviceInfo.Rows[i].Cells[2].Value = datas[i].com;
                 else
                     dgDeviceInfo.Rows[i].Cells[2].Value = datas[i].ip;

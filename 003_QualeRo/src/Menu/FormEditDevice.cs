@@ -15,7 +15,7 @@ namespace QualeRo.Menu
     {
         int deviceId;
         //修改前的Device
-        Device upDevice;
+        Monitor.Device upDevice;
 
         #region 界面字符串资源数组
         //保存数据间隔
@@ -192,7 +192,7 @@ namespace QualeRo.Menu
 
             // TCP/IP and the other link share the network group box and the collapsed layout. A
             // serial device gets the taller serial layout below.
-            if (upDevice.deviceData.portType == SolarType.PortType.TCP_IP||upDevice.deviceData.portType == SolarType.PortType.WiFi)//TCP/IP
+            if (upDevice.deviceData.portType == SolarType.PortType.MODBUS_TCP_IP||upDevice.deviceData.portType == SolarType.PortType.MODBUS_WIFI_RTU)//TCP/IP
             {
                 panelDetail.Visible = false;
                 btnDetilSet.Location = new System.Drawing.Point(15, 280);
@@ -201,7 +201,7 @@ namespace QualeRo.Menu
                 btCancel.Location = new System.Drawing.Point(253,305);
                 Size size1 = new System.Drawing.Size(342, 370);
                 this.Size = size1;
-                if (upDevice.deviceData.portType == SolarType.PortType.TCP_IP)
+                if (upDevice.deviceData.portType == SolarType.PortType.MODBUS_TCP_IP)
                 {
                     radTCP.Checked = true;
                 }
@@ -210,7 +210,7 @@ namespace QualeRo.Menu
                     radWiFi.Checked = true;
                 }
             }
-            else if (upDevice.deviceData.portType == SolarType.PortType.SERIAL_PORT)//串口
+            else if (upDevice.deviceData.portType == SolarType.PortType.MODBUS_SERIAL)//串口
             {
                 gbSerial.Visible = true;
                 gbTCP.Visible = false;
@@ -284,7 +284,7 @@ namespace QualeRo.Menu
                     IPAddress ip;
                     if (radSerial.Checked)
                     {
-                        deviceData.portType = SolarType.PortType.SERIAL_PORT;
+                        deviceData.portType = SolarType.PortType.MODBUS_SERIAL;
                         // The COM name, such as "COM3", comes from the list built in setupView.
                         deviceData.com = cbSerialPort.SelectedItem.ToString();
                         deviceData.baudrate = int.Parse(cbBaudRate.SelectedItem.ToString());
@@ -300,11 +300,11 @@ namespace QualeRo.Menu
                     {
                         if (radTCP.Checked)
                         {
-                            deviceData.portType = SolarType.PortType.TCP_IP;
+                            deviceData.portType = SolarType.PortType.MODBUS_TCP_IP;
                         }
                         else
                         {
-                            deviceData.portType = SolarType.PortType.WiFi;
+                            deviceData.portType = SolarType.PortType.MODBUS_WIFI_RTU;
                         }
                         if (!IPAddress.TryParse(tbIpAddr.Text, out ip))
                         {
@@ -324,7 +324,7 @@ namespace QualeRo.Menu
                     //     使用IP方式，地址改变，或者端口改变
                     string addrNew = radSerial.Checked ? deviceData.com : deviceData.ip;
                     string addrOld;
-                    if (upDevice.deviceData.portType == SolarType.PortType.TCP_IP ||upDevice.deviceData.portType == SolarType.PortType.WiFi)
+                    if (upDevice.deviceData.portType == SolarType.PortType.MODBUS_TCP_IP ||upDevice.deviceData.portType == SolarType.PortType.MODBUS_WIFI_RTU)
                         addrOld = upDevice.deviceData.ip;
                     else
                         addrOld = upDevice.deviceData.com;
@@ -335,7 +335,7 @@ namespace QualeRo.Menu
                     if (
                         (addrNew != addrOld ||
                         upDevice.deviceData.slaveId != deviceData.slaveId ||
-                        deviceData.portType != SolarType.PortType.SERIAL_PORT) &&
+                        deviceData.portType != SolarType.PortType.MODBUS_SERIAL) &&
                         MonitorManager.getInstance().isDeviceExist(addrNew, deviceData.slaveId)
                         )
                     {
@@ -347,7 +347,7 @@ namespace QualeRo.Menu
                     if (
                         (addrNew != addrOld ||
                         upDevice.deviceData.slaveId != deviceData.slaveId) &&
-                        MonitorManager.getInstance().isDeviceExist(deviceData.ip, deviceData.port, deviceData.slaveId) && deviceData.portType != SolarType.PortType.SERIAL_PORT)
+                        MonitorManager.getInstance().isDeviceExist(deviceData.ip, deviceData.port, deviceData.slaveId) && deviceData.portType != SolarType.PortType.MODBUS_SERIAL)
                     {
                         MessageBox.Show(R.iString.editDevice_exitDeviceAddr,
                                                            R.iString.common_error, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -144,7 +144,7 @@ namespace QualeRo.Menu
                     }
                     else if (selectedItem.value == -1)
                     {
-                        alerts = DAO.AlertDao.select(Model.SolarType.AlertType.System, 0, beginTime, beginTime.AddDays(1), ref sum, PageIndex, PageSize);
+                        alerts = DAO.AlertDao.select(Model.SolarType.AlertType.SYSTEM, 0, beginTime, beginTime.AddDays(1), ref sum, PageIndex, PageSize);
                         this.dataTable = this.parseAlertData(alerts);
                     }
                     else
@@ -326,7 +326,7 @@ namespace QualeRo.Menu
                 }
                 else if (selectedItem.value == -1)
                 {
-                    alerts = DAO.AlertDao.select(Model.SolarType.AlertType.System, 0, beginTime, beginTime.AddDays(1), ref sum, 1, 1000);
+                    alerts = DAO.AlertDao.select(Model.SolarType.AlertType.SYSTEM, 0, beginTime, beginTime.AddDays(1), ref sum, 1, 1000);
                     return this.parseAlertData(alerts);
                 }
                 else

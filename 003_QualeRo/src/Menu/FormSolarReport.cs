@@ -8,7 +8,7 @@ using Model;
 using System.Drawing.Drawing2D;
 using DAO;
 using Monitor;
-using Model.R;
+using static Model.R;
 
 namespace QualeRo.Menu
 {

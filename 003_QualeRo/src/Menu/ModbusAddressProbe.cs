@@ -161,16 +161,17 @@ namespace QualeRo.Menu
                         break;
                     }
                 }
-                catch (Modbus.SlaveException)
+                catch (Exception ex) when (ex is Modbus.SlaveException || ex is TimeoutException || ex.InnerException is SocketException)
                 {
-                    // A Modbus exception reply is not counted as an answer, and the scan moves on
-                    // to the next address.
+                    // A Modbus exception reply, or a timeout (TimeoutException on a serial line or
+                    // UDP, an IOException over a SocketException on a TCP read) where no device
+                    // answers, is not counted as an answer, and the scan moves on to the next address.
                     DoStep(i);
                 }
                 catch (Exception)
                 {
-                    // Any other failure overrides an earlier 0, so callers get 1 even if some
-                    // addresses were already found.
+                    // Any other failure, e.g. a connection that cannot be opened, ends the scan and
+                    // overrides an earlier 0, so callers get 1 even if some addresses were found.
                     result = 1;
                     break;
                 }

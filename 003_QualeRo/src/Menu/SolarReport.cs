@@ -4,12 +4,14 @@ using System.IO;
 using QualeRo.Util;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
+using NPOI.SS.UserModel;
+using NPOI.SS.Util;
 using QualeRo.App;
 using Model;
 using System.Drawing.Drawing2D;
 using DAO;
 using Monitor;
-using Model.R;
+using static Model.R;
 
 namespace QualeRo.Menu
 {
@@ -38,22 +40,22 @@ namespace QualeRo.Menu
             // them per cell would pile up style records in the XLS file, which has a limited style
             // count.
             FontCellInvertor = (HSSFFont)workbook.CreateFont();
-            FontCellInvertor.Color = HSSFColor.BLACK.index;
+            FontCellInvertor.Color = HSSFColor.Black.Index;
             FontCellInvertor.IsStrikeout = false;
             FontCellInvertor.FontHeightInPoints = 10;
             FontCellInvertor.FontName = iFont.FontDefault;
 
             StyleCellInvertor = (HSSFCellStyle)workbook.CreateCellStyle();
-            StyleCellInvertor.BorderBottom = CellBorderType.THIN;
-            StyleCellInvertor.BottomBorderColor = HSSFColor.BLACK.index;
-            StyleCellInvertor.BorderLeft = CellBorderType.THIN;
-            StyleCellInvertor.LeftBorderColor = HSSFColor.BLACK.index;
-            StyleCellInvertor.BorderRight = CellBorderType.THIN;
-            StyleCellInvertor.RightBorderColor = HSSFColor.BLACK.index;
-            StyleCellInvertor.BorderTop = CellBorderType.THIN;
-            StyleCellInvertor.TopBorderColor = HSSFColor.BLACK.index;
-            StyleCellInvertor.Alignment = CellHorizontalAlignment.CENTER;
-            StyleCellInvertor.VerticalAlignment = CellVerticalAlignment.CENTER;
+            StyleCellInvertor.BorderBottom = BorderStyle.Thin;
+            StyleCellInvertor.BottomBorderColor = HSSFColor.Black.Index;
+            StyleCellInvertor.BorderLeft = BorderStyle.Thin;
+            StyleCellInvertor.LeftBorderColor = HSSFColor.Black.Index;
+            StyleCellInvertor.BorderRight = BorderStyle.Thin;
+            StyleCellInvertor.RightBorderColor = HSSFColor.Black.Index;
+            StyleCellInvertor.BorderTop = BorderStyle.Thin;
+            StyleCellInvertor.TopBorderColor = HSSFColor.Black.Index;
+            StyleCellInvertor.Alignment = HorizontalAlignment.Center;
+            StyleCellInvertor.VerticalAlignment = VerticalAlignment.Center;
             StyleCellInvertor.SetFont(FontCellInvertor);
         }
 
@@ -174,9 +176,9 @@ namespace QualeRo.Menu
             sheet.GetRow(beginRow + 1).GetCell(beginColumn + 1).SetCellValue(cell1);
             sheet.GetRow(beginRow + 1).GetCell(beginColumn + 2).SetCellValue(cell2);
             sheet.GetRow(beginRow + 1).GetCell(beginColumn + 3).SetCellValue(cell3);
-            // Merges the name cell down over the value row. Region takes row from, column from,
-            // row to, column to.
-            sheet.AddMergedRegion(new Region(beginRow, beginColumn, beginRow + 1, beginColumn));
+            // Merges the name cell down over the value row. CellRangeAddress takes first row, last
+            // row, first column, last column.
+            sheet.AddMergedRegion(new CellRangeAddress(beginRow, beginRow + 1, beginColumn, beginColumn));
         }
 
         private void SetCaption(HSSFSheet sheet, string caption)
@@ -266,7 +268,7 @@ namespace QualeRo.Menu
             List<int> idsInvertors = new List<int>();
             foreach (DeviceData item in devices)
             {
-                if (item.deviceTypeId == (int)E_DeviceType.Invertor)
+                if (item.deviceTypeId == (int)SolarType.EDeviceType.INVERTOR)
                 {
                     idsInvertors.Add(item.id);
                 }
@@ -282,7 +284,7 @@ namespace QualeRo.Menu
             foreach (DeviceData item in devices)
             {
                 //获得所有的逆变器.
-                if (item.deviceTypeId !=(int)E_DeviceType.Invertor)
+                if (item.deviceTypeId !=(int)SolarType.EDeviceType.INVERTOR)
                 {
                     continue;
                 }
@@ -316,14 +318,14 @@ namespace QualeRo.Menu
         /// </summary>
         private void FillInvertorData(SolarExcelItem invertor,Dictionary<int, double> invertorMonthEnergySunList)
         {
-            Dictionary<int, Device> deviceList = MonitorManager.getInstance().getDeviceList();
+            Dictionary<int, Monitor.Device> deviceList = MonitorManager.getInstance().getDeviceList();
             double invertorMonthEnergySun;
             if (!invertorMonthEnergySunList.TryGetValue(invertor.id, out invertorMonthEnergySun))
             {
                 invertorMonthEnergySun = 0;
             }
             invertor.MonthEnergy = invertorMonthEnergySun;
-            Device iDevice;
+            Monitor.Device iDevice;
             if (deviceList.TryGetValue(invertor.id, out iDevice))
             {
                 string signalCodeTotalEnergy = "sid_04_";

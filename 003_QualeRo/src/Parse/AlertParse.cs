@@ -1,4 +1,3 @@
-using QualeRo.Lib;
 using Monitor;
 
 namespace QualeRo.Parse
@@ -22,7 +21,7 @@ namespace QualeRo.Parse
 				if(Model.SolarType.AlertType.DEVICE==item.type){//device
 					deviceName=device.deviceData.name;
 					str= string.Format("{0}->{1}",deviceName,item.message);
-				}else if(Model.SolarType.AlertType.SIGNAL==item.type){//signal
+				}else if(Model.SolarType.AlertType.SIGNAL02==item.type){//signal
 					deviceName=device.deviceData.name;
 					DigitalSignal signal;
 					// A missing signal shows "N/A" in place of its name.

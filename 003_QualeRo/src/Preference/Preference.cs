@@ -4,7 +4,6 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Text;
 using log4net;
-using QualeRo.Lib;
 using Model;
 using System.Drawing.Printing;
 using DevExpress.XtraCharts;

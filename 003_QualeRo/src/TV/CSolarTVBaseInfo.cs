@@ -8,7 +8,7 @@ using Microsoft.Win32;
 using DAO;
 using Monitor;
 using Monitor.SubDevice;
-using Model.R;
+using static Model.R;
 using log4net;
 using Common = QualeRo.Util.Common;
 using QualeRo.Util;
@@ -55,8 +55,8 @@ namespace QualeRo.TV
             // All sums start at zero, so with no inverters the picture shows zero values.
             Double totalPower = 0, todayEnergy = 0, totalEnergy = 0, capacity = 0;
 
-            Dictionary<int, Device> map = MonitorManager.getInstance().getDeviceList();
-            foreach (Device d in map.Values)
+            Dictionary<int, Monitor.Device> map = MonitorManager.getInstance().getDeviceList();
+            foreach (Monitor.Device d in map.Values)
             {
                 if (d is Invertor) {
                     Invertor ivt = (Invertor)d;
@@ -65,7 +65,7 @@ namespace QualeRo.TV
                     totalPower += ivt.power;
                     // On a communication timeout the database is skipped and the values last held
                     // by the inverter object are used.
-                    if (ivt.connectState == Model.SolarType.EDeviceConnectState.COMMUNITION_OVER_TIME) {
+                    if (ivt.connectState == Model.SolarType.EDeviceConnectState.CONNECT_FALSE) {
                         totalEnergy += ivt.totalEnergy;
                         todayEnergy += ivt.dailyEnergy;
                     }

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Model.R;
+using static Model.R;
 
 namespace QualeRo.Util {
     public class UIUtil {

@@ -182,23 +182,23 @@ namespace Monitor.Protocol
             switch (parse)
             {
                 case "uint16":
-                    signal.parse = ParseType.UINT16;
+                    signal.parse = ParseType.modbus_uint16;
                     signal.length = 2;
                     break;
                 case "int16":
-                    signal.parse = ParseType.INT16;
+                    signal.parse = ParseType.modbus_int16;
                     signal.length = 2;
                     break;
                 case "uint32":
-                    signal.parse = ParseType.UINT32;
+                    signal.parse = ParseType.modbus_uint32;
                     signal.length = 4;
                     break;
                 case "int32":
-                    signal.parse = ParseType.INT32;
+                    signal.parse = ParseType.modbus_int32;
                     signal.length = 4;
                     break;
                 case "uint32swap":
-                    signal.parse = ParseType.UINT32_SWAP;
+                    signal.parse = ParseType.modbus_uint32_swap;
                     signal.length = 4;
                     break;
                 case "float":

@@ -275,7 +275,7 @@ namespace Monitor.SubDevice
         {
             // Samples are taken only while connected, so offline periods produce no power or
             // energy points.
-            if (connectState != Model.SolarType.EDeviceConnectState.connected) return;
+            if (connectState != Model.SolarType.EDeviceConnectState.CONNECT_SUCCESS) return;
             if (this.updateTime == DateTime.MinValue)
             {
                 log.Warn("逆变器盘点：数据时间戳错误！");

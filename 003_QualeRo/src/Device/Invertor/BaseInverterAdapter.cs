@@ -1,5 +1,5 @@
 using System;
-using QualeRo.UIInvertor;
+using static QualeRo.Device.Invertor.UIInvertor;
 using Monitor.SubDevice;
 
 namespace QualeRo.Device.Invertor
@@ -31,7 +31,7 @@ namespace QualeRo.Device.Invertor
             throw new NotImplementedException();
         }
 
-        public QualeRo.UIInvertor.BaseControl getControlUIInfo()
+        public UIInvertor.BaseControl getControlUIInfo()
         {
             // All three flags false, so no control is offered for this adapter.
             return new BaseControl(false, false, false);

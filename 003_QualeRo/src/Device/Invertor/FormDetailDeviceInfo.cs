@@ -4,15 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Monitor;
-using Utility;
 
 
 using System.Security.Cryptography;
 using System.Threading;
 using Model;
 
-using Monitor.Memento;
-using Model.R;
+using static Model.R;
 using Monitor.SubDevice;
 using QualeRo.Device.Invertor.EA3KHD;
 
@@ -316,12 +314,12 @@ namespace QualeRo.Device.Invertor
 
             // Any state other than Fail or Success shows "not connected" and keeps the label's
             // current colour.
-            if (device.connectState == SolarType.EDeviceConnectState.Fail)
+            if (device.connectState == SolarType.EDeviceConnectState.CONNECT_FALSE)
             {
                 lbConnectState.Text = iString.common_connectFail;
                 lbConnectState.ForeColor = Color.Red;
             }
-            else if (device.connectState == SolarType.EDeviceConnectState.Success)
+            else if (device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS)
             {
                 lbConnectState.Text = iString.common_connectSuccess;
                 lbConnectState.ForeColor = Color.Green;
@@ -358,7 +356,7 @@ namespace QualeRo.Device.Invertor
                     unit = "";
 
                 // While not connected the value shows as 0 with its unit, not the last reading.
-                if(device.connectState == SolarType.EDeviceConnectState.Success)
+                if(device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS)
                    dataGridView1.Rows[i].Cells[1].Value = string.Format(" {0} {1}", aSig.val.ToString(),unit);
                 else
                    dataGridView1.Rows[i].Cells[1].Value = string.Format(" {0} {1}", "0", unit);
@@ -379,7 +377,7 @@ namespace QualeRo.Device.Invertor
                 if (unit == "no")
                     unit = "";
 
-                if (device.connectState == SolarType.EDeviceConnectState.Success)
+                if (device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS)
                   dataGridView1.Rows[i].Cells[3].Value = string.Format(" {0} {1}", aSig.val.ToString(), unit);
                 else
                   dataGridView1.Rows[i].Cells[3].Value = string.Format(" {0} {1}", "0", unit); 
@@ -387,12 +385,12 @@ namespace QualeRo.Device.Invertor
             }
             lbDeviceName.Text = device.deviceData.name;
             lbDeviceType.Text = device.deviceType.name;
-            if (device.connectState == SolarType.EDeviceConnectState.Fail)
+            if (device.connectState == SolarType.EDeviceConnectState.CONNECT_FALSE)
             {
                 lbConnectState.Text = iString.common_connectFail;
                 lbConnectState.ForeColor = Color.Red;
             }
-            else if (device.connectState == SolarType.EDeviceConnectState.Success)
+            else if (device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS)
             {
                 lbConnectState.Text = iString.common_connectSuccess;
                 lbConnectState.ForeColor = Color.Green;

@@ -173,12 +173,12 @@ namespace QualeRo.Device.Invertor
 
             // Fail shows red and success shows green. Any other state only sets the text and
             // leaves the colour as it was.
-            if (device.connectState == SolarType.EDeviceConnectState.CONNECTFAIL)
+            if (device.connectState == SolarType.EDeviceConnectState.CONNECT_FALSE)
             {
                 this.lbConnectState.Text = R.iString.common_connectFail;
                 this.lbConnectState.ForeColor = Color.Red;
             }
-            else if (device.connectState == SolarType.EDeviceConnectState.CONNECTSUCCESS)
+            else if (device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS)
             {
                 this.lbConnectState.Text = R.iString.common_connectSuccess;
                 this.lbConnectState.ForeColor = Color.Green;
@@ -240,12 +240,12 @@ namespace QualeRo.Device.Invertor
             
 
             // Uses the same state-to-text and colour mapping as displayInfo.
-            if (device.connectState == SolarType.EDeviceConnectState.CONNECTFAIL)
+            if (device.connectState == SolarType.EDeviceConnectState.CONNECT_FALSE)
             {
                 this.lbConnectState.Text = R.iString.common_connectFail;
                 this.lbConnectState.ForeColor = Color.Red;
             }
-            else if (device.connectState == SolarType.EDeviceConnectState.CONNECTSUCCESS)
+            else if (device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS)
             {
                 this.lbConnectState.Text = R.iString.common_connectSuccess;
                 this.lbConnectState.ForeColor = Color.Green;

@@ -4,8 +4,6 @@ using Monitor;
 namespace QualeRo.Device.Invertor {
     public delegate void dSolarRefresh(Monitor.Device device);
 
-    public delegate void dataRefresh(Monitor.Device device);
-
     /// <summary>
     /// One implementation per inverter model maps its registers to the common display fields and
     /// controls.

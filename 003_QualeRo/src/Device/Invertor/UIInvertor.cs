@@ -19,7 +19,7 @@ namespace QualeRo.Device.Invertor
 
         private bool realDataFirstLoad = true;
 
-        public static event SolarType.dSolarRefresh dsolarRefresh;
+        public static event dSolarRefresh dsolarRefresh;
         private IInvertorAdapter mAdapter;
 
         public UIInvertor(int deviceId):base(deviceId)
@@ -123,7 +123,7 @@ namespace QualeRo.Device.Invertor
             else if (protocolId == 401)
             {
             	instance = new UIInvertor(deviceId);
-            	instance.setAdapter(new EA1250KHV.Adapter());
+            	instance.setAdapter(new BaseInverterAdapter());
             }
             else                
                 instance = new UIInvertor(deviceId);
@@ -139,7 +139,7 @@ namespace QualeRo.Device.Invertor
                 return;
             }
 
-            bool b = (device.connectState == SolarType.EDeviceConnectState.CONNECT);
+            bool b = (device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS);
 
             refreshBaseInfo(device);
             refreshPowerChart();
@@ -171,7 +171,7 @@ namespace QualeRo.Device.Invertor
         protected virtual void refreshPowerChart() {
             // The power curve is only refreshed while connected. powerLine is never null after
             // construction, because realLineLoad creates it.
-            if (powerLine != null && device.connectState == SolarType.EDeviceConnectState.CONNECT)
+            if (powerLine != null && device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS)
                 powerLine.refreshPower(deviceId);
         }
 
@@ -314,7 +314,7 @@ namespace QualeRo.Device.Invertor
         protected void setBaseInfo( string p1, string p2, string p3, string p4) {
             // Labels are only overwritten with adapter values while connected; otherwise every
             // value is reset to placeholders and the error icon is shown.
-            if (device.connectState == SolarType.EDeviceConnectState.CONNECT)
+            if (device.connectState == SolarType.EDeviceConnectState.CONNECT_SUCCESS)
             {
                 labSystemState.Text = p1;
                 labDayEnergyVal.Text = p2;

@@ -180,7 +180,7 @@ namespace QualeRo.Device.Invertor
             	if(!item.Value.signal.isDisplay && !item.Value.signal.isRecord){
             		continue;
             	}
-            	if (device.connectState == Model.SolarType.EDeviceConnectState.Online)
+            	if (device.connectState == Model.SolarType.EDeviceConnectState.CONNECT_SUCCESS)
             	{
             	  // A unit of "no" means the value is shown bare. While the device is not online,
             	  // a value with a unit shows 0 plus the unit, and a bare value shows empty.
@@ -212,7 +212,7 @@ namespace QualeRo.Device.Invertor
 				}
                 if (1 == item.Value.val)
                 {
-                    if (device.connectState == Model.SolarType.EDeviceConnectState.Online)
+                    if (device.connectState == Model.SolarType.EDeviceConnectState.CONNECT_SUCCESS)
                         digitalList[runter1].setLabeInfo(item.Value.signal.name, Properties.Resources.fault);
                     else
                         digitalList[runter1].setLabeInfo(item.Value.signal.name, Properties.Resources.ok);

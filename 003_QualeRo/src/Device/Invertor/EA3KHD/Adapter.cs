@@ -4,9 +4,7 @@ using Monitor;
 using Monitor.SubDevice;
 using System.Windows.Forms;
 using Model;
-using Utility;
-using Model.R;
-using Monitor.DAO;
+using static Model.R;
 
 namespace QualeRo.Device.Invertor.EA3KHD
 {

@@ -3,8 +3,7 @@ using QualeRo.App;
 using Model;
 using Monitor;
 using Monitor.SubDevice;
-using QualeRo.Lib;
-using UIInvertor;
+using static QualeRo.Device.Invertor.UIInvertor;
 
 
 namespace QualeRo.Device.Invertor.EAGF

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Model;
 using Monitor;
-using Model.R;
+using static Model.R;
 
 namespace QualeRo.Device.Invertor.EAGF
 {

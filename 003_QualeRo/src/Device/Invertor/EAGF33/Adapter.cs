@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Monitor.SubDevice;
 using Monitor;
-using Model.R;
+using static Model.R;
 using Model;
 using QualeRo.App;
 

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using QualeRo.Device.UIInvertor;
+using static QualeRo.Device.Invertor.UIInvertor;
 using QualeRo.Device.Invertor;
 using Monitor.SubDevice;
 using Monitor;
-using Model.R;
+using static Model.R;
 using System.Windows.Forms;
 
 namespace QualeRo.Device.Invertor.EAPV

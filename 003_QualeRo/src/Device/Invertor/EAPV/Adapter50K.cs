@@ -3,7 +3,7 @@ using Monitor;
 using System.Windows.Forms;
 using Model;
 using Monitor.SubDevice;
-using QualeRo.UIInvertor;
+using static QualeRo.Device.Invertor.UIInvertor;
 
 namespace QualeRo.Device.Invertor.EAPV
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Monitor.SubDevice;
 using Monitor;
 using System.Windows.Forms;
-using Model.R;
+using static Model.R;
 using Model;
 using QualeRo.App;
 

@@ -6,13 +6,6 @@ using System.Windows.Forms;
 
 namespace QualeRo.LSFramework.WindowsUI.APP
 {
-    public interface ILSFullScreenImagePlayerAdapter {
-
-        ILSFullScreenImagePlayerAdapter LSAdd(GetLSPlayImage callback, int time);
-        ILSFullScreenImagePlayerAdapter setInterval(int time);
-        void LSStart();
-    }
-
     /// <summary>
     /// Single shared form. getManager makes a new one once the old one is disposed, so callbacks
     /// and the interval set before disposal are lost.

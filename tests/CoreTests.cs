@@ -1,0 +1,68 @@
+using System;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace Tests
+{
+    public class CoreTests
+    {
+        static string Run(string dir)
+        {
+            var psi = new ProcessStartInfo("mono", "VerisonCheck.exe") { WorkingDirectory = dir, UseShellExecute = false,
+                RedirectStandardInput = true, RedirectStandardOutput = true };
+            using (var p = Process.Start(psi))
+            {
+                p.StandardInput.Close();
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+                return output;
+            }
+        }
+
+        static object Scalar(string db, string sql)
+        {
+            using (var conn = new SQLiteConnection("data source=" + db))
+            {
+                conn.Open();
+                return new SQLiteCommand(sql, conn).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void VersionCheckUpgradesOldDatabaseOnce()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "vc" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "db"));
+            foreach (string f in new[] { "VerisonCheck.exe", "Util.dll", "System.Data.SQLite.dll", "SQLite.Interop.dll" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(dir, f));
+            string db = Path.Combine(dir, "db", "main.db");
+            using (var conn = new SQLiteConnection("data source=" + db))
+            {
+                conn.Open();
+                new SQLiteCommand("create table tbDevice (id INTEGER PRIMARY KEY AUTOINCREMENT NOT NULL, name TEXT); insert into tbDevice(name) values('a');", conn).ExecuteNonQuery();
+            }
+
+            Assert.Contains("interruptType", Run(dir));
+            Assert.Equal(0L, Scalar(db, "select interruptType from tbDevice"));
+            Assert.Equal(3L, Scalar(db, "select count(*) from sqlite_master where name in ('tbUnit','tbUnitDevice','index_tbUnitDevice_unitId')"));
+
+            string second = Run(dir);
+            Assert.DoesNotContain("interruptType", second);
+            Assert.DoesNotContain("tbUnit", second);
+            Assert.Equal(3L, Scalar(db, "select count(*) from sqlite_master where name in ('tbUnit','tbUnitDevice','index_tbUnitDevice_unitId')"));
+        }
+
+        [Fact]
+        public void UtilHelpersGiveTheirResults()
+        {
+            Assert.Equal("0a ff ", Util.ByteUtil.ByteArrayToString(new byte[] { 0x0A, 0xFF }));
+            Assert.Equal("01 ", Util.ByteUtil.ByteArrayToString(new byte[] { 0x01, 0x02 }, 1));
+            Assert.Equal("900150983CD24FB0D6963F7D28E17F72", Util.Encoder.MD5(" abc "));
+            // Modbus RTU request 01 03 00 00 00 01 has the CRC 84 0A (low byte first)
+            Assert.Equal(new byte[] { 0x84, 0x0A }, Util.Encoder.CRC_16(new byte[] { 1, 3, 0, 0, 0, 1 }));
+        }
+    }
+}

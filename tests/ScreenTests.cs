@@ -1,0 +1,97 @@
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Model;
+using QualeRo.Menu;
+using Xunit;
+
+// Issue 9: the command list of the batch control, and the address probe against the device
+// stand-in. The forms need DISPLAY (Xvfb).
+public class ScreenTests
+{
+    static string CmdFile(string name, string xml)
+    {
+        string dir = Path.Combine(Application.StartupPath, "cmd", "Custom");
+        Directory.CreateDirectory(dir);
+        string file = Path.Combine(dir, name + ".xml");
+        File.WriteAllText(file, xml);
+        return file;
+    }
+
+    [Fact]
+    public void CommandListHandsASavedGroupToBatchControl()
+    {
+        string file = CmdFile("screentest_group", "<cmd desc='d'><item fc='6' address='100' value='7'>a</item><item fc='6' address='101' value='8'>b</item></cmd>");
+        try
+        {
+            using (FormBatchControl fbc = new FormBatchControl())
+            using (FormCommandList fcl = new FormCommandList(fbc))
+            {
+                fcl.Show();
+                ListBox teams = (ListBox)fcl.Controls.Find("lbTeams", true)[0];
+                teams.SelectedItem = teams.Items.Cast<object>().Single(t => t.ToString() == "screentest_group");
+                ((Button)fcl.Controls.Find("btOK", true)[0]).PerformClick();
+                ListBox queue = (ListBox)fbc.Controls.Find("lbMessageList", true)[0];
+                Assert.Equal(new[] { "a 100 7", "b 101 8" }, queue.Items.Cast<ModbusF06Message>().Select(m => m.name + " " + m.address + " " + m.value));
+            }
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void CommandFileThatDoesNotParseIsReported()
+    {
+        string file = CmdFile("screentest_broken", "<cmd><item fc='6' address=");
+        string caption = null;
+        Timer closer = new Timer { Interval = 200 };
+        // Closes the message box that the load shows, so the test does not wait on it.
+        closer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is FormCommandList)).ToList())
+            {
+                caption = f.Text;
+                f.Close();
+            }
+        };
+        try
+        {
+            using (FormCommandList fcl = new FormCommandList(new FormBatchControl()))
+            {
+                closer.Start();
+                fcl.Show();
+                Assert.Equal(R.iString.common_reminder, caption);
+                Assert.Empty(((ListBox)fcl.Controls.Find("lbTeams", true)[0]).Items);
+            }
+        }
+        finally
+        {
+            closer.Dispose();
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void ProbeFindsTheStandInsSlaves()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        DeviceSim.Sim sim = new DeviceSim.Sim("rtu", port, "1 3 0 5\n3 3 0 6");
+        sim.Start();
+        ProbeResult result = null;
+        new ModbusAddressProbe()
+            .SetConectionInfos(new ConnectionPara { ConnectionType = 3, IP = "127.0.0.1", Port = port, ReadTimeout = 300, Continue = true })
+            .SetModbusReadPara(new ModbusReadPara { FunctionCode = 3, StartAddress = 0, Count = 1 })
+            .SetFinishCallback(r => result = r)
+            .Poll();
+        sim.Stop();
+        Assert.Equal(0, result.result);
+        Assert.Equal(new[] { "1", "3" }, result.addresses);
+    }
+}
