@@ -12,6 +12,7 @@ using Xunit;
 
 // Communication start/stop and the write path through MonitorManager, against the device
 // stand-in (stubs/DeviceSim) over Modbus TCP and RTU over TCP on 127.0.0.1.
+[Collection("DataDirectory")]
 public class ModbusTests
 {
     const string Registers = "1 4 0 230\n1 4 1 50\n1 3 100 7\n1 3 101 8\n1 2 5 1";

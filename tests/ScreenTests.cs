@@ -49,10 +49,10 @@ public class ScreenTests
         string file = CmdFile("screentest_broken", "<cmd><item fc='6' address=");
         string caption = null;
         Timer closer = new Timer { Interval = 200 };
-        // Closes the message box that the load shows, so the test does not wait on it.
+        // Closes the message box that the load shows (Mono's MessageBoxForm), so the test does not wait on it.
         closer.Tick += (s, e) =>
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is FormCommandList)).ToList())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
                 caption = f.Text;
                 f.Close();
@@ -86,7 +86,7 @@ public class ScreenTests
         sim.Start();
         ProbeResult result = null;
         new ModbusAddressProbe()
-            .SetConectionInfos(new ConnectionPara { ConnectionType = 3, IP = "127.0.0.1", Port = port, ReadTimeout = 300, Continue = true })
+            .SetConectionInfos(new ConnectionPara { ConnectionType = 3, IP = "127.0.0.1", Port = port, ReadTimeout = 50, Continue = true })
             .SetModbusReadPara(new ModbusReadPara { FunctionCode = 3, StartAddress = 0, Count = 1 })
             .SetFinishCallback(r => result = r)
             .Poll();

@@ -172,7 +172,7 @@ namespace QualeRo.Menu
             // 设置中断条件
             cbCommunicFlag.Items.Add(R.iString.addDevice_dataInterrupt);
             cbCommunicFlag.Items.Add(R.iString.addDevice_linkInterrupt);
-            cbCommunicFlag.SelectedIndex = 0;
+            cbCommunicFlag.SelectedIndex = upDevice.deviceData.interruptType == 1 ? 1 : 0;
             // When the OK string reads "OK", the combo is moved right to x=196, clear of the label
             // that precedes it.
             if (R.iString.common_ok.Equals("OK"))
@@ -183,12 +183,12 @@ namespace QualeRo.Menu
             dateTimePicker1.Format = DateTimePickerFormat.Custom;
             // A format of spaces makes the picker look empty. It stays empty unless a stored
             // install time is assigned below, because that assignment raises ValueChanged and
-            // switches to the full format.
+            // switches to the full format. (Value, not Text: Mono parses Text with the format.)
             dateTimePicker1.CustomFormat = @"   ";
             // DateTime.MinValue means no install time is stored. It is written back as MinValue
             // when the picker is still blank on save.
             if (upDevice.deviceData.devcieInstallDateTime != DateTime.MinValue)
-                dateTimePicker1.Text = upDevice.deviceData.devcieInstallDateTime.ToString("yyyy-MM-dd HH:mm:ss");
+                dateTimePicker1.Value = upDevice.deviceData.devcieInstallDateTime;
 
             // TCP/IP and the other link share the network group box and the collapsed layout. A
             // serial device gets the taller serial layout below.
@@ -280,6 +280,11 @@ namespace QualeRo.Menu
                     deviceData.dataBit = upDevice.deviceData.dataBit;
                     deviceData.parity = upDevice.deviceData.parity;
                     deviceData.stopBit = upDevice.deviceData.stopBit;
+                    deviceData.createDateTime = upDevice.deviceData.createDateTime;
+                    deviceData.readTimeout = upDevice.deviceData.readTimeout;
+                    deviceData.writeTimeout = upDevice.deviceData.writeTimeout;
+                    deviceData.unitId = upDevice.deviceData.unitId;
+                    deviceData.unitName = upDevice.deviceData.unitName;
 
                     IPAddress ip;
                     if (radSerial.Checked)

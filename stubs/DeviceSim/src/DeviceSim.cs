@@ -6,7 +6,8 @@
 // Register lines (in FILE, or one per argument with ':' between the fields):
 //   slave table address value      # table is the read function: 1 coils, 2 inputs, 3 holding, 4 input registers
 // Reads (01/02/03/04) answer from the tables, writes (06/16) change holding registers, an address
-// not held gets exception 02, a slave id not held gets exception 0B (gateway: no answer from target).
+// not held gets exception 02, a slave id not held gets no answer over RTU and exception 0B (gateway: no
+// answer from target) over Modbus TCP.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -185,8 +186,9 @@ namespace DeviceSim
             Console.WriteLine("slave {0} function {1} address {2} count/value {3}", slave, fc, address, count);
             if (Silent)
                 return null;
+            // on an RTU line a slave id that nobody holds stays silent; a Modbus TCP gateway answers 0B
             if (!slaves.Contains(slave))
-                return new byte[] { (byte)(fc | 0x80), 0x0B };
+                return rtu ? null : new byte[] { (byte)(fc | 0x80), 0x0B };
             lock (values)
             {
                 int table = fc == 6 || fc == 16 ? 3 : fc;

@@ -47,6 +47,14 @@ namespace QualeRo.LSFramework.WindowsUI.APP
             InitializeComponent();
 
             timer.Tick += new EventHandler(timer_Tick);
+            // 全屏显示，按任意键或点击关闭
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.WindowState = FormWindowState.Maximized;
+            this.BackColor = Color.Black;
+            this.BackgroundImageLayout = ImageLayout.Zoom;
+            this.KeyDown += delegate { Close(); };
+            this.Click += delegate { Close(); };
+            this.FormClosed += delegate { timer.Stop(); };
         }
 
         int index = 0;
@@ -59,13 +67,21 @@ namespace QualeRo.LSFramework.WindowsUI.APP
             renderImage(img);
         }
 
+        /// <summary>
+        /// 依次轮播已添加的图片
+        /// </summary>
         private int getImageIndex()
         {
-            return 0;
+            int i = index;
+            index = (index + 1) % callbacks.Count;
+            return i;
         }
 
         private void renderImage(Image img) { 
-        
+            Image old = this.BackgroundImage;
+            this.BackgroundImage = img;
+            if (old != null)
+                old.Dispose();
         }
 
         public static ILSFullScreenImagePlayerAdapter getManager()
@@ -99,6 +115,8 @@ namespace QualeRo.LSFramework.WindowsUI.APP
         public void LSStart()
         {
             timer.Interval = interval;
+            Show();
+            timer_Tick(this, EventArgs.Empty);
             timer.Start();
         }
     }
