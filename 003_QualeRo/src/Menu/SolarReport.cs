@@ -154,7 +154,7 @@ namespace QualeRo.Menu
         /// </summary>
         private void CreateInvertorData(string name, string cell1, string cell2, string cell3, HSSFSheet sheet, int beginRow,int beginColumn)
         {
-            HSSFRow row1 = (HSSFRow)sheet.CreateRow(beginRow);
+            HSSFRow row1 = (HSSFRow)(sheet.GetRow(beginRow) ?? sheet.CreateRow(beginRow));
             row1.HeightInPoints=20;
             for (int i2 = beginColumn; i2 < beginColumn + 4; i2++)
             {
@@ -166,7 +166,7 @@ namespace QualeRo.Menu
             sheet.GetRow(beginRow).GetCell(beginColumn + 2).SetCellValue(iString.SolarReport_ColumnName_MonthEnergy);
             sheet.GetRow(beginRow).GetCell(beginColumn + 3).SetCellValue(iString.SolarReport_ColumnName_TotalEnergy);
 
-            HSSFRow row2 = (HSSFRow)sheet.CreateRow(beginRow + 1);
+            HSSFRow row2 = (HSSFRow)(sheet.GetRow(beginRow + 1) ?? sheet.CreateRow(beginRow + 1));
             row2.HeightInPoints = 20;
             for (int i = beginColumn; i < beginColumn + 4; i++)
             {

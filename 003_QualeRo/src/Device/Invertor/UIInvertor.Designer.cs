@@ -276,7 +276,7 @@ namespace QualeRo.Device.Invertor
             this.labTotalEnergy.AutoSize = true;
             this.labTotalEnergy.BackColor = System.Drawing.Color.White;
             this.labTotalEnergy.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labTotalEnergy.ForeColor = System.Drawing.Color.Transparent;
+            this.labTotalEnergy.ForeColor = System.Drawing.Color.White;
             this.labTotalEnergy.Location = new System.Drawing.Point(591, 19);
             this.labTotalEnergy.Name = "labTotalEnergy";
             this.labTotalEnergy.Size = new System.Drawing.Size(74, 21);
@@ -288,7 +288,7 @@ namespace QualeRo.Device.Invertor
             this.labDayEnergy.AutoSize = true;
             this.labDayEnergy.BackColor = System.Drawing.Color.White;
             this.labDayEnergy.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labDayEnergy.ForeColor = System.Drawing.Color.Transparent;
+            this.labDayEnergy.ForeColor = System.Drawing.Color.White;
             this.labDayEnergy.Location = new System.Drawing.Point(383, 19);
             this.labDayEnergy.Name = "labDayEnergy";
             this.labDayEnergy.Size = new System.Drawing.Size(74, 21);
@@ -299,7 +299,7 @@ namespace QualeRo.Device.Invertor
             // 
             this.labTotalEnergyVal.BackColor = System.Drawing.Color.White;
             this.labTotalEnergyVal.Font = new System.Drawing.Font("微软雅黑", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labTotalEnergyVal.ForeColor = System.Drawing.Color.Transparent;
+            this.labTotalEnergyVal.ForeColor = System.Drawing.Color.White;
             this.labTotalEnergyVal.Location = new System.Drawing.Point(588, 117);
             this.labTotalEnergyVal.Name = "labTotalEnergyVal";
             this.labTotalEnergyVal.Size = new System.Drawing.Size(184, 28);
@@ -311,7 +311,7 @@ namespace QualeRo.Device.Invertor
             // 
             this.labDayEnergyVal.BackColor = System.Drawing.Color.White;
             this.labDayEnergyVal.Font = new System.Drawing.Font("微软雅黑", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labDayEnergyVal.ForeColor = System.Drawing.Color.Transparent;
+            this.labDayEnergyVal.ForeColor = System.Drawing.Color.White;
             this.labDayEnergyVal.Location = new System.Drawing.Point(379, 117);
             this.labDayEnergyVal.Name = "labDayEnergyVal";
             this.labDayEnergyVal.Size = new System.Drawing.Size(185, 28);
@@ -323,7 +323,7 @@ namespace QualeRo.Device.Invertor
             // 
             this.labActiveValue.BackColor = System.Drawing.Color.White;
             this.labActiveValue.Font = new System.Drawing.Font("微软雅黑", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labActiveValue.ForeColor = System.Drawing.Color.Transparent;
+            this.labActiveValue.ForeColor = System.Drawing.Color.White;
             this.labActiveValue.Location = new System.Drawing.Point(172, 117);
             this.labActiveValue.Name = "labActiveValue";
             this.labActiveValue.Size = new System.Drawing.Size(186, 28);
@@ -336,7 +336,7 @@ namespace QualeRo.Device.Invertor
             this.labActivePower.AutoSize = true;
             this.labActivePower.BackColor = System.Drawing.Color.White;
             this.labActivePower.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.labActivePower.ForeColor = System.Drawing.Color.Transparent;
+            this.labActivePower.ForeColor = System.Drawing.Color.White;
             this.labActivePower.Location = new System.Drawing.Point(173, 19);
             this.labActivePower.Name = "labActivePower";
             this.labActivePower.Size = new System.Drawing.Size(74, 21);

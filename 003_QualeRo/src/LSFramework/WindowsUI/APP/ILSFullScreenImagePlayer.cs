@@ -49,6 +49,8 @@ namespace QualeRo.LSFramework.WindowsUI.APP
             timer.Tick += new EventHandler(timer_Tick);
             // 全屏显示，按任意键或点击关闭
             this.FormBorderStyle = FormBorderStyle.None;
+            this.StartPosition = FormStartPosition.Manual;
+            this.Bounds = Screen.PrimaryScreen.Bounds;
             this.WindowState = FormWindowState.Maximized;
             this.BackColor = Color.Black;
             this.BackgroundImageLayout = ImageLayout.Zoom;
