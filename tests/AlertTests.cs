@@ -30,11 +30,7 @@ namespace Tests
 
         public AlertTests()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "alert" + tag);
-            Directory.CreateDirectory(Path.Combine(dir, "db"));
-            AppDomain.CurrentDomain.SetData("DataDirectory", dir);
-            DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN,
-                File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "main.sql")));
+            DaoTests.FreshDataDirectory();
 
             listener.Start();
             new Thread(() =>

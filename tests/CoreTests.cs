@@ -64,5 +64,17 @@ namespace Tests
             // Modbus RTU request 01 03 00 00 00 01 has the CRC 84 0A (low byte first)
             Assert.Equal(new byte[] { 0x84, 0x0A }, Util.Encoder.CRC_16(new byte[] { 1, 3, 0, 0, 0, 1 }));
         }
+
+        [Fact]
+        public void SharedPreferencesCommitReachesANewInstance()
+        {
+            var prefs = QualeRo.LSFramework.Preference.PreferenceManager.getSharedPreferences("coretest");
+            Assert.True(prefs.edit().putString("s", "x").putInt32("i", 7).putDouble("d", 0.5).putBoolean("b", true).commit());
+            var again = QualeRo.LSFramework.Preference.PreferenceManager.getSharedPreferences("coretest");
+            Assert.Equal("x", again.getString("s", null));
+            Assert.Equal(7, again.getInt32("i", 0));
+            Assert.Equal(0.5, again.getDouble("d", 0));
+            Assert.True(again.getBoolean("b", false));
+        }
     }
 }

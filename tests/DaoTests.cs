@@ -22,11 +22,20 @@ namespace Tests
 
         public DaoTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "dao" + Guid.NewGuid().ToString("N"));
+            dir = FreshDataDirectory();
+        }
+
+        /// <summary>
+        /// A new data directory whose db/main.db is made from the shipped main.sql.
+        /// </summary>
+        internal static string FreshDataDirectory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "qr" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "db"));
             AppDomain.CurrentDomain.SetData("DataDirectory", dir);
             DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN,
                 File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "main.sql")));
+            return dir;
         }
 
         static long Count(string sql)

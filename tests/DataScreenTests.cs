@@ -15,13 +15,10 @@ public class DataScreenTests
     [Fact]
     public void MonthlyReportShowsBothInvertersOfARowPair()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "report" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(dir, "db"));
-        AppDomain.CurrentDomain.SetData("DataDirectory", dir);
-        DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "main.sql")));
+        string dir = Tests.DaoTests.FreshDataDirectory();
         foreach (string name in new[] { "A", "B" })
             DeviceDao.insertDevice(new DeviceData { name = name, createDateTime = DateTime.Today, devcieInstallDateTime = DateTime.Today, fileName = "eapv.xml",
-                portType = PortType.MODBUS_TCP_IP, ip = "10.0.0.1", port = 502, slaveId = 1, deviceTypeId = (int)EDeviceType.INVERTOR, protocolId = 1 });
+                portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = 502, slaveId = 1, deviceTypeId = (int)EDeviceType.INVERTOR, protocolId = 1 });
         // ids no running monitor knows, so the report takes no total from a device's readings
         DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN, "update tbDevice set id = id + 9000;");
         EnergyDao.replaceInto(9001, new DateTime(2023, 5, 2), "1.5");

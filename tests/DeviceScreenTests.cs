@@ -17,10 +17,7 @@ public class DeviceScreenTests
     [Fact]
     public void EditKeepsInterruptTypeTimeoutsAndUnit()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "devscreen" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(dir, "db"));
-        AppDomain.CurrentDomain.SetData("DataDirectory", dir);
-        DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "main.sql")));
+        Tests.DaoTests.FreshDataDirectory();
         MonitorManager manager = MonitorManager.getInstance();
         if (manager.getDeviceType(91, 78) == null)
         {

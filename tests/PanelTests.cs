@@ -17,10 +17,7 @@ public class PanelTests
     [Fact]
     public void DashboardTakesOfflineInverterEnergyFromStoredRecords()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "panel" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(dir, "db"));
-        AppDomain.CurrentDomain.SetData("DataDirectory", dir);
-        DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "main.sql")));
+        string dir = Tests.DaoTests.FreshDataDirectory();
         MonitorManager manager = MonitorManager.getInstance();
         if (manager.getDeviceType(1, 77) == null)
         {

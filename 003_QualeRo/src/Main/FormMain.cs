@@ -45,9 +45,9 @@ namespace QualeRo.Main
             add(file, iString.main_exit, Properties.Resources.icon_exit, delegate { Close(); });
 
             ToolStripMenuItem device = new ToolStripMenuItem(iString.Menue_device);
-            add(device, "批量导入", Properties.Resources.device_add, delegate { new FormBatchInput(addDeviceNode).ShowDialog(); });
+            add(device, iString.main_addDevice, Properties.Resources.device_add, delegate { new FormBatchInput(addDeviceNode).ShowDialog(); });
             add(device, iString.main_editDevice, Properties.Resources.device_edit, delegate { editDevice(); });
-            add(device, "批量修改设备名称", Properties.Resources.edit_device, delegate { new FormBatchEditDeviceName(renameNode).ShowDialog(); });
+            add(device, iString.common_rename, Properties.Resources.edit_device, delegate { new FormBatchEditDeviceName(renameNode).ShowDialog(); });
             add(device, iString.FormBatchControl_title, Properties.Resources.icon_control, delegate { new FormBatchControl().ShowDialog(); });
             add(device, "Modbus地址探测", null, delegate { new FormModbusAddressProbe().ShowDialog(); });
             add(device, iString.Unit_DeleteUnit, Properties.Resources.unit_del, delegate { deleteUnit(); });
