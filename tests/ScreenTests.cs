@@ -9,6 +9,7 @@ using Xunit;
 
 // Issue 9: the command list of the batch control, and the address probe against the device
 // stand-in. The forms need DISPLAY (Xvfb).
+[Collection("DataDirectory")]
 public class ScreenTests
 {
     static string CmdFile(string name, string xml)
