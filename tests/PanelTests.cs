@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DAO;
 using Model;
 using Model.SolarType;
 using Monitor;
+using QualeRo.Device.Invertor;
 using QualeRo.Main;
 using Xunit;
 
@@ -54,6 +57,65 @@ public class PanelTests
         finally
         {
             manager.removeDevice(manager.getDevice(d.id).deviceData);
+        }
+    }
+
+    // Issue 13: after switching panels, 开机 on the real-data view reaches the selected panel's
+    // inverter, not the one the shared view was first built for.
+    [Fact]
+    public void TurnOnReachesThePanelsOwnInverter()
+    {
+        Tests.DaoTests.FreshDataDirectory();
+        MonitorManager manager = MonitorManager.getInstance();
+        if (manager.getDeviceType(1, 410) == null)
+        {
+            string pdir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "turnontest");
+            Directory.CreateDirectory(pdir);
+            File.WriteAllText(Path.Combine(pdir, "turnontest.xml"), "<deviceType name='TurnOnTest' deviceTypeId='1' protocolId='410'>"
+                + "<function04><signal address='0' parse='uint16'>Power</signal></function04><function02><signal address='0' v0='0' v1='1' init='0'>Run</signal></function02></deviceType>");
+            manager.initProtocol("turnontest");
+        }
+        var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        var sim = new DeviceSim.Sim("tcp", port, "1 3 24603 0\n2 3 24603 0");
+        sim.Start();
+        var devices = new ushort[] { 1, 2 }.Select(slave => new DeviceData { name = "inv" + slave, deviceTypeId = 1, protocolId = 410, fileName = "turnontest.xml",
+            portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = port, slaveId = slave, writeDBInterval = 60,
+            createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now }).ToList();
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+        Action<Control, string> click = (c, name) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(c.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
+        try
+        {
+            using (Form host = new Form())
+            {
+                host.Show();
+                UIInvertor panel = null;
+                foreach (DeviceData d in devices)
+                {
+                    DeviceDao.insertDevice(d);
+                    manager.addDevice(d, false);
+                    // as the main window shows a selected inverter: the previous panel is disposed
+                    panel?.Dispose();
+                    panel = UIInvertor.createInstance(d.protocolId, d.id);
+                    host.Controls.Add(panel);
+                    foreach (string tab in new[] { "labRealData", "labRealLine", "labRealData", "labRealLine" })
+                        click(panel, tab);
+                }
+                click(panel, "labRealData");
+                closer.Start();
+                click(panel, "labTurnOn");
+            }
+            Assert.Equal(new ushort?[] { 0, 0x55 }, new[] { sim.Value(1, 3, 24603), sim.Value(2, 3, 24603) });
+        }
+        finally
+        {
+            closer.Dispose();
+            sim.Stop();
+            devices.Where(d => manager.getDevice(d.id) != null).ToList().ForEach(d => manager.removeDevice(d));
         }
     }
 }

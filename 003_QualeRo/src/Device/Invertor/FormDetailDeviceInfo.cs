@@ -334,6 +334,9 @@ namespace QualeRo.Device.Invertor
         //刷新数据
         public void updateData(Monitor.Device device)
         {
+            // The refresh event carries every inverter's updates; only this window's device is shown.
+            if (device != this.device)
+                return;
             // Rows are refilled by walking register keys upward from 0, skipping missing keys and
             // hidden signals, left pair then right pair. The walk stops early once the key passes
             // the number of entries.

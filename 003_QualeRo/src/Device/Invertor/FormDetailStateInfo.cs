@@ -198,6 +198,9 @@ namespace QualeRo.Device.Invertor
         /// </summary>
         public void updateData(Monitor.Device device)
         {
+            // The refresh event carries every inverter's updates; only this window's device is shown.
+            if (device != this.device)
+                return;
             Dictionary<ushort, DigitalSignal> dictDI = device.signalDiscreteInputs;
             int rCount = this.dataGridView1.Rows.Count;
             int iCount = 0;

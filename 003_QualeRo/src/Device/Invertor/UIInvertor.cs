@@ -334,7 +334,7 @@ namespace QualeRo.Device.Invertor
                 labDayEnergyVal.Text = "0kWh";
                 labTotalEnergyVal.Text = "0kWh";
 
-                labActiveValue.Text = "0kWh";
+                labActiveValue.Text = "0kW";
                 labCO2ReduceVal.Text = "0.00t";
                 labSO2ReduceVal.Text = "0.00t";
                 pictConectState.Image = Properties.Resources.ico_error;
@@ -369,9 +369,8 @@ namespace QualeRo.Device.Invertor
             // curve and real-data view from stacking.
             lineAndData.Controls.Clear();
            
-            // The first click constructs the real-data view; later clicks reuse UIRealData.show.
-            // The adapter is reassigned each time because the reused instance may hold another
-            // panel's adapter.
+            // The first click constructs the real-data view; later clicks take UIRealData.show,
+            // which hands out a view bound to this panel's inverter.
             if (realDataFirstLoad)
             {
                 // This cast assumes the device is an Invertor and throws InvalidCastException

@@ -23,13 +23,12 @@ namespace QualeRo.Device.Invertor
         public static UIRealData instance = null;
 
         /// <summary>
-        /// Returns the live instance if there is one. The inverter argument is used only when a new
-        /// control is built, so an existing view stays bound to the inverter it was first created
-        /// for.
+        /// Returns the live instance if it is bound to this inverter; otherwise a new control is
+        /// built for it.
         /// </summary>
         public static UIRealData show(Monitor.SubDevice.Invertor inverter)
         {
-            if (instance == null || instance.IsDisposed)
+            if (instance == null || instance.IsDisposed || instance.mInverter != inverter)
                 instance = new UIRealData(inverter);
 
             return instance;
