@@ -156,8 +156,10 @@ namespace QualeRo.Main
             {
                 node.Tag = device.deviceData;
                 node.Text = device.deviceData.name;
+                showPanel(node);
             }
-            showPanel(node);
+            else
+                loadTree();
         }
 
         private void deleteUnit()

@@ -350,7 +350,7 @@ namespace QualeRo.Menu
                     }
                     //                                                 这个判断语句主要判断的是，IP地址和端口不冲突
                     if (
-                        (addrNew != addrOld ||
+                        (addrNew != addrOld || upDevice.deviceData.port != deviceData.port ||
                         upDevice.deviceData.slaveId != deviceData.slaveId) &&
                         MonitorManager.getInstance().isDeviceExist(deviceData.ip, deviceData.port, deviceData.slaveId) && deviceData.portType != SolarType.PortType.MODBUS_SERIAL)
                     {
