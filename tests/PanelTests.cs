@@ -17,8 +17,7 @@ using Xunit;
 [Collection("DataDirectory")]
 public class PanelTests
 {
-    [Fact]
-    public void DashboardTakesOfflineInverterEnergyFromStoredRecords()
+    static DeviceData StoredInverter(int port)
     {
         string dir = Tests.DaoTests.FreshDataDirectory();
         MonitorManager manager = MonitorManager.getInstance();
@@ -28,17 +27,29 @@ public class PanelTests
             string pdir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "paneltest");
             Directory.CreateDirectory(pdir);
             File.WriteAllText(Path.Combine(pdir, "paneltest.xml"), "<deviceType name='PanelTest' deviceTypeId='1' protocolId='77'><function04>"
+                + "<signal address='7' parse='uint16' factor='10' unit='kW' signalCode='outputPower' unitFactor='1000'>Power</signal>"
                 + "<signal address='8' parse='uint16' factor='10' unit='kWh' signalCode='dailyEnergy' unitFactor='1000'>Daily</signal>"
                 + "<signal address='9' parse='uint32' factor='10' unit='kWh' signalCode='totalEnergy' unitFactor='1000'>Total</signal>"
                 + "</function04></deviceType>");
             manager.initProtocol("paneltest");
         }
         var d = new DeviceData { name = "inv-offline", deviceTypeId = 1, protocolId = 77, fileName = "paneltest.xml", capacity = 35,
-            portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = 5998, slaveId = 1, writeDBInterval = 60,
+            portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = port, slaveId = 1, writeDBInterval = 60,
             createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now };
         DeviceDao.insertDevice(d);
         DataDao.addDbFile(Path.Combine(dir, "db", d.id + ".db"));
         DataDao.createTable(d.id, manager.getDeviceType(1, 77));
+        return d;
+    }
+
+    static object Get(CSolarStation station, string name) =>
+        typeof(CSolarStation).GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(station);
+
+    [Fact]
+    public void DashboardTakesOfflineInverterEnergyFromStoredRecords()
+    {
+        MonitorManager manager = MonitorManager.getInstance();
+        DeviceData d = StoredInverter(5998);
         var columns = new List<string> { "sid_04_8", "sid_04_9" };
         DataDao.insert(d.id, DateTime.Today.AddHours(-2), columns, new List<string> { "60", "12300" });
         DataDao.insert(d.id, DateTime.Now.AddSeconds(-1), columns, new List<string> { "5.5", "12305.5" });
@@ -49,14 +60,51 @@ public class PanelTests
             using (CSolarStation station = new CSolarStation())
             {
                 station.solarRefresh();
-                Func<string, object> get = name => typeof(CSolarStation).GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(station);
-                Assert.Equal(new object[] { 1, 35.0, 5.5, 12305.5 },
-                    new[] { get("StationDeviceCount"), get("StationCapacity"), get("StationDailyEnergy"), get("StationTotalEnergy") });
+                Assert.Equal(new object[] { 1, 35.0, 5.5, 12305.5 }, new[] { "StationDeviceCount", "StationCapacity", "StationDailyEnergy", "StationTotalEnergy" }.Select(n => Get(station, n)));
             }
         }
         finally
         {
             manager.removeDevice(manager.getDevice(d.id).deviceData);
+        }
+    }
+
+    // Issue 15: once a polled inverter is reported offline, its power no longer counts on the dashboard.
+    [Fact]
+    public void DashboardDropsThePowerOfAnInverterThatGoesOffline()
+    {
+        MonitorManager manager = MonitorManager.getInstance();
+        var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        var sim = new DeviceSim.Sim("tcp", port, "1 4 7 155\n1 4 8 60\n1 4 9 0\n1 4 10 12300");
+        sim.Start();
+        DeviceData d = StoredInverter(port);
+        d.interruptType = (int)InterruptType.suddenness;
+        manager.addDevice(d, false);
+        Monitor.Device device = manager.getDevice(d.id);
+        try
+        {
+            manager.start();
+            using (CSolarStation station = new CSolarStation())
+            {
+                for (int i = 0; i < 150 && device.connectState != EDeviceConnectState.CONNECT_SUCCESS; i++)
+                    System.Threading.Thread.Sleep(100);
+                station.solarRefresh();
+                Assert.Equal(15.5, Get(station, "StationPower"));
+                sim.Stop();
+                for (int i = 0; i < 150 && device.connectState != EDeviceConnectState.CONNECT_FALSE; i++)
+                    System.Threading.Thread.Sleep(100);
+                station.solarRefresh();
+                Assert.Equal(0.0, Get(station, "StationPower"));
+            }
+        }
+        finally
+        {
+            manager.stop();
+            sim.Stop();
+            manager.removeDevice(d);
         }
     }
 

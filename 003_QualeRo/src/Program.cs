@@ -44,6 +44,9 @@ namespace QualeRo
             MonitorManager monitor = MonitorManager.getInstance().initProtocol(MyCulture.Lang);
             AlertManager.getInstance().registerAlertParser(monitor.parseAlertMessage);
             monitor.registerAlertReciever(AlertManager.getInstance().producer);
+            // the stocks' first use comes from this one thread, before any inverter timer produces
+            PowerStock.getInstance();
+            EnergyStock.getInstance();
             monitor.init(DeviceDao.getDevices());
             monitor.setReadTimeout(Preference.Preference.ReadOutTime);
             monitor.setWriteTimeout(Preference.Preference.WriteOutTime);

@@ -285,6 +285,7 @@ namespace Monitor
             // alert again.
             connectState = EDeviceConnectState.NONE;
             clearReadDataErrorFlag();
+            reset();
         }
         /// <summary>
         /// 刷新数据
@@ -415,9 +416,10 @@ namespace Monitor
                     clearReadDataErrorFlag();
                 }
             }
-            // Reaching this line always marks the device disconnected and raises the offline
-            // alert.
+            // Reaching this line always marks the device disconnected, clears its readings and
+            // raises the offline alert.
             connectState = EDeviceConnectState.CONNECT_FALSE;
+            reset();
             AlertData eventData = buildEventData(false);
             alertRevieve(eventData);
         }

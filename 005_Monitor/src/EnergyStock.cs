@@ -69,7 +69,7 @@ namespace Monitor
         }
 
         /// <summary>
-        /// Lazy creation has no locking, so concurrent first calls could create two instances.
+        /// Lazy creation has no locking, so the first call must come from one thread (Program.start).
         /// </summary>
         public static EnergyStock getInstance()
         {
@@ -168,18 +168,18 @@ namespace Monitor
             if (filter())
                 return;
 
-            // The consumer thread starts lazily on the first reading accepted inside the window.
-            if (consumeThread == null)
-            {
-                consumeThread = new Thread(this.consume);
-                consumeThread.Name = "发电量盘点器线程";
-                consumeThread.Start();
-            }
-
             // If the lock is not free within 500 ms the reading is dropped. More than 1000 queued
             // items also drops new readings, but the consumer is still pulsed.
             if (System.Threading.Monitor.TryEnter(lockObj, 500))
             {
+                // The consumer thread starts lazily, under the lock, on the first reading accepted
+                // inside the window, so only one is ever started.
+                if (consumeThread == null)
+                {
+                    consumeThread = new Thread(this.consume);
+                    consumeThread.Name = "发电量盘点器线程";
+                    consumeThread.Start();
+                }
                 if (buffer.Count > 1000)
                     log.Info("缓冲区数据太多，生产者放弃生产");
                 else
