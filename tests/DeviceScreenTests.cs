@@ -1,13 +1,21 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using DAO;
 using Model;
 using Model.SolarType;
 using Monitor;
+using QualeRo.Device;
+using QualeRo.Device.Invertor.EAKTF;
 using QualeRo.Menu;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 // Issue 10: an edit in FormEditDevice keeps what the form does not show (interruption kind,
 // creation time, timeouts, unit). Needs DISPLAY (Xvfb).
@@ -60,5 +68,158 @@ public class DeviceScreenTests
             closer.Dispose();
             manager.removeDevice(manager.getDevice(d.id).deviceData);
         }
+    }
+}
+
+// Issue 17: the device jobs of the menu and the panels: import of a device file, the EAKTF
+// parameters, the panel of a device that is not an inverter, the rename from the device's
+// registers. With the shipped protocols and the device stand-in; needs DISPLAY (Xvfb).
+[Collection("DataDirectory")]
+public class DeviceJobTests : IDisposable
+{
+    readonly MonitorManager manager = MonitorManager.getInstance();
+    readonly string dir = Tests.DaoTests.FreshDataDirectory();
+    readonly List<string> loaded;
+    DeviceSim.Sim sim;
+
+    public DeviceJobTests()
+    {
+        // The shipped protocols, unless Program.start loaded them; Dispose drops them again, so a
+        // later start can load them.
+        List<string> before = manager.getDeviceTypes().Keys.ToList();
+        if (manager.getDeviceType(1, 5) == null)
+            manager.initProtocol(null);
+        loaded = manager.getDeviceTypes().Keys.Except(before).ToList();
+    }
+
+    public void Dispose()
+    {
+        foreach (Monitor.Device d in manager.getDeviceList().Values.ToList())
+            manager.removeDevice(d.deviceData);
+        foreach (string key in loaded)
+            manager.getDeviceTypes().Remove(key);
+        if (sim != null)
+            sim.Stop();
+    }
+
+    /// <summary>A stored and monitored device (slave 1) on a device stand-in that holds the registers.</summary>
+    DeviceData OnStandIn(int deviceTypeId, int protocolId, string registers)
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        sim = new DeviceSim.Sim("tcp", port, registers);
+        sim.Start();
+        var d = new DeviceData { name = "dev", deviceTypeId = deviceTypeId, protocolId = protocolId, fileName = "x.xml", capacity = 35,
+            portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = port, slaveId = 1, writeDBInterval = 60,
+            createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now };
+        DeviceDao.insertDevice(d);
+        manager.addDevice(d, false);
+        return d;
+    }
+
+    /// <summary>Answers the dialogs as a user would: OK in a message box, the file in a file dialog (Mono's forms).</summary>
+    static Timer Answer(string file = null)
+    {
+        Timer t = new Timer { Interval = 200 };
+        t.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.GetType().Name == "DialogForm")
+                    f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                if (f.GetType().Name == "DialogForm" || f.GetType().Name == "MessageBoxForm")
+                    ((Button)f.AcceptButton).PerformClick();
+            }
+        };
+        t.Start();
+        return t;
+    }
+
+    [Fact]
+    public void ImportStoresTheDevicesOfAFileEachWithItsReadingsDb()
+    {
+        string file = Path.Combine(dir, "devices.xml");
+        File.WriteAllText(file, "<station><solar_ip>127.0.0.1</solar_ip><DeviceDescrip>"
+            + "<device protocoId='5' portType='1' port='5031' addr='3' name='tcp3' />"
+            + "<device protocoId='2' portType='3' port='5032' addr='4' name='rtu4' /></DeviceDescrip></station>");
+        var added = new List<string>();
+        using (Timer answer = Answer(file))
+        using (FormBatchInput form = new FormBatchInput(d => added.Add(d.name)))
+        {
+            form.Show();
+            ((Button)form.Controls.Find("btnAddDevice", true)[0]).PerformClick();
+        }
+        List<DeviceData> stored = DeviceDao.getDevices();
+        Assert.Equal(new[] { "tcp3 5 MODBUS_TCP_IP 5031 3", "rtu4 2 MODBUS_WIFI_RTU 5032 4" },
+            stored.Select(d => string.Join(" ", d.name, d.protocolId, d.portType, d.port, d.slaveId)));
+        Assert.Equal(new[] { "tcp3", "rtu4" }, added);
+        foreach (DeviceData d in stored)
+        {
+            Assert.Contains("sid_04_8", DataDao.select(d.id, DateTime.MinValue, DateTime.MaxValue, true).Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            // the empty file the import makes beside the exe; the table is in the data directory
+            File.Delete(Path.Combine(Application.StartupPath, "db", d.id + ".db"));
+        }
+    }
+
+    [Fact]
+    public void EaktfParametersListTheDevicesHoldingRegistersAndWriteAChangedOne()
+    {
+        DeviceData d = OnStandIn(1, 5, string.Concat(Enumerable.Range(4, 9).Select(a => "1 3 " + a + " " + (a + 100) + "\n")));
+        using (Timer answer = Answer())
+        using (FormEaktfSetParam form = new FormEaktfSetParam((Monitor.SubDevice.Invertor)manager.getDevice(d.id)))
+        {
+            form.Show();
+            List<DataGridViewRow> rows = ((DataGridView)form.Controls.Find("dgvParams", true)[0]).Rows.Cast<DataGridViewRow>().ToList();
+            Assert.Equal(manager.getDeviceType(1, 5).signalHoldRegisters.Values.Select(s => s.name + " " + (s.address + 100)),
+                rows.Select(r => r.Cells["colName"].Value + " " + r.Cells["colValue"].Value));
+            DataGridViewRow limit = rows.Single(r => (string)r.Cells["colName"].Value == "有功功率限定");
+            limit.Cells["colSet"].Value = "80";
+            ((Button)form.Controls.Find("btnSet", true)[0]).PerformClick();
+            Assert.Equal((ushort)80, sim.Value(1, 3, 8));
+            Assert.Equal("80", Convert.ToString(limit.Cells["colValue"].Value));
+        }
+    }
+
+    [Fact]
+    public void OtherDevicePanelShowsTheDevicesValues()
+    {
+        DeviceData d = OnStandIn(4, 1, "1 4 0 800\n1 4 1 253\n1 4 2 301\n1 4 3 45\n1 4 4 90\n1 4 5 612");
+        manager.start();
+        try
+        {
+            for (int i = 0; i < 100 && manager.getDevice(d.id).connectState != EDeviceConnectState.CONNECT_SUCCESS; i++)
+                Thread.Sleep(100);
+            using (Form host = new Form())
+            using (CSolarDevice panel = new CSolarDevice(d.id))
+            {
+                host.Controls.Add(panel);
+                host.Show();
+                panel.solarRefresh();
+                DataGridView grid = (DataGridView)panel.Controls.Find("dataGridView1", true)[0];
+                Assert.Equal(new[] { "辐照度", "800 W/m²", "环境温度", "25.3 ℃", "风向", "90 °", "相对湿度", "61.2 %RH" },
+                    new[] { 0, 2 }.SelectMany(i => grid.Rows[i].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+            }
+        }
+        finally
+        {
+            manager.stop();
+        }
+    }
+
+    [Fact]
+    public void RenameGivesAnInverterTheNameInItsRegisters()
+    {
+        DeviceData d = OnStandIn(1, 1, string.Concat("Roof-North-7A".Select((c, i) => "1 3 " + (323 + i) + " " + (int)c + "\n")));
+        var renamed = new List<string>();
+        using (Timer answer = Answer())
+        using (FormBatchEditDeviceName form = new FormBatchEditDeviceName(x => renamed.Add(x.name)))
+        {
+            form.Show();
+            ((Button)form.Controls.Find("btnStartTranst", true)[0]).PerformClick();
+        }
+        Assert.Equal(new[] { "Roof-North-7A" }, renamed);
+        Assert.Equal("Roof-North-7A", DeviceDao.getDevices().Single(x => x.id == d.id).name);
     }
 }
