@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DAO;
+using ICSharpCode.SharpZipLib.Zip;
 using Model;
 using Model.SolarType;
+using Monitor;
 using NPOI.HSSF.UserModel;
 using QualeRo.Menu;
 using Xunit;
@@ -38,6 +43,103 @@ public class DataScreenTests
             Assert.Equal("4", sheet.GetRow(3).GetCell(1).ToString());
             Assert.Equal(new[] { "A", "1.5", "B", "2.5" }, new[] { sheet.GetRow(4).GetCell(0).ToString(), sheet.GetRow(5).GetCell(1).ToString(),
                 sheet.GetRow(4).GetCell(4).ToString(), sheet.GetRow(5).GetCell(5).ToString() });
+        }
+    }
+}
+
+// Issue 17: the batch export zips the checked devices' rows of the chosen days; the station
+// properties show the stored devices' count and capacity sum. Need DISPLAY (Xvfb).
+[Collection("DataDirectory")]
+public class ExportAndPropertyTests
+{
+    [Fact]
+    public void BatchExportZipsTheCheckedDevicesRowsOfTheChosenDays()
+    {
+        string dir = Tests.DaoTests.FreshDataDirectory(), zip = Path.Combine(dir, "export.zip");
+        MonitorManager manager = MonitorManager.getInstance();
+        if (manager.getDeviceType(93, 79) == null)
+        {
+            // Its own protocol folder, so no type that another test loads is registered twice.
+            string pdir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "exporttest");
+            Directory.CreateDirectory(pdir);
+            File.WriteAllText(Path.Combine(pdir, "exporttest.xml"),
+                "<device name='ExportTest' deviceTypeId='93' protocolId='79'><function04><s address='0' parse='uint16'>Power</s></function04></device>");
+            manager.initProtocol("exporttest");
+        }
+        DateTime day = DateTime.Today.AddDays(-1);
+        var devices = new List<DeviceData>();
+        foreach (string name in new[] { "exp-a", "exp-b" })
+        {
+            var d = new DeviceData { name = name, deviceTypeId = 93, protocolId = 79, fileName = "exporttest.xml", portType = PortType.MODBUS_TCP_IP,
+                ip = "127.0.0.1", port = 5997, slaveId = (ushort)(devices.Count + 1), createDateTime = day, devcieInstallDateTime = day };
+            DeviceDao.insertDevice(d);
+            DataDao.addDbFile(Path.Combine(dir, "db", d.id + ".db"));
+            DataDao.createTable(d.id, manager.getDeviceType(93, 79));
+            foreach (int h in new[] { -14, 10, 11, 30 }) // the day before, two rows of the day, the day after
+                DataDao.insert(d.id, day.AddHours(h), new List<string> { "sid_04_0" }, new List<string> { (devices.Count * 100 + h).ToString() });
+            manager.addDevice(d, false);
+            devices.Add(d);
+        }
+        Timer closer = new Timer { Interval = 200 };
+        // Answers the save dialog (Mono's DialogForm) with the zip path and closes the message boxes.
+        closer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (f.GetType().Name == "MessageBoxForm")
+                    f.Close();
+                else if (f.GetType().Name == "DialogForm")
+                {
+                    f.Controls.OfType<ComboBox>().Single(c => c.Text.StartsWith("data_")).Text = zip;
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+        };
+        try
+        {
+            using (FormBatchExport form = new FormBatchExport())
+            {
+                form.Show();
+                CheckedListBox list = (CheckedListBox)form.Controls.Find("clbDeviceList", true)[0];
+                for (int i = 0; i < list.Items.Count; i++)
+                    list.SetItemChecked(i, list.Items[i].ToString() == "exp-a");
+                ((DateTimePicker)form.Controls.Find("dtpBegin", true)[0]).Value = day;
+                ((DateTimePicker)form.Controls.Find("dtpEnd", true)[0]).Value = day;
+                Button export = (Button)form.Controls.Find("btExport", true)[0];
+                closer.Start();
+                export.PerformClick();
+                for (int i = 0; i < 200 && !export.Enabled; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+            }
+            using (ZipFile archive = new ZipFile(zip))
+            {
+                ZipEntry entry = archive.Cast<ZipEntry>().Single();
+                Assert.Equal("exp-a.csv", entry.Name);
+                string[] rows = new StreamReader(archive.GetInputStream(entry)).ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string date = day.ToString("yyyy-MM-dd"); // rows after the header line
+                Assert.Equal(new[] { date + " 10:00:00,10", date + " 11:00:00,11" }, rows.Skip(1));
+            }
+        }
+        finally
+        {
+            closer.Dispose();
+            foreach (DeviceData d in devices)
+                manager.removeDevice(d);
+        }
+    }
+
+    [Fact]
+    public void StationPropertiesShowDeviceCountAndCapacitySum()
+    {
+        Tests.DaoTests.FreshDataDirectory();
+        foreach (double capacity in new[] { 35.0, 35, 500 })
+            DeviceDao.insertDevice(new DeviceData { name = "p" + capacity, capacity = capacity, createDateTime = DateTime.Today, devcieInstallDateTime = DateTime.Today,
+                fileName = "eapv.xml", portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = 502, slaveId = 1, deviceTypeId = 1, protocolId = 1 });
+        using (FormStationProperty form = new FormStationProperty())
+        {
+            form.Show();
+            Assert.Equal(new[] { "3", "570 kW" }, new[] { form.Controls.Find("lbDeviceCount", true)[0].Text, form.Controls.Find("lbStationValume", true)[0].Text });
         }
     }
 }

@@ -1,10 +1,16 @@
+using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Model;
+using QualeRo.LSFramework.WindowsUI.APP;
+using QualeRo.Main;
 using QualeRo.Menu;
+using QualeRo.Preference;
 using Xunit;
 
 // Issue 9: the command list of the batch control, and the address probe against the device
@@ -94,5 +100,76 @@ public class ScreenTests
         sim.Stop();
         Assert.Equal(0, result.result);
         Assert.Equal(new[] { "1", "3" }, result.addresses);
+    }
+}
+
+// Issue 17: system settings saved to config/system.xml and read back; the F11 slideshow of the
+// main window. Need DISPLAY (Xvfb).
+[Collection("DataDirectory")]
+public class SettingsAndSlideshowTests
+{
+    [Fact]
+    public void SystemSettingIsStoredAndReadBack()
+    {
+        Tests.DaoTests.FreshDataDirectory();
+        string file = Path.Combine(Application.StartupPath, "config", "system.xml"), saved = File.ReadAllText(file);
+        Preference.init(); // as Program.start does before the main window opens
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                f.Close();
+        };
+        try
+        {
+            using (FormSystemSetting form = new FormSystemSetting())
+            {
+                form.Show();
+                // the mail account must be filled for OK to save
+                foreach (string[] field in new[] { new[] { "txReadOutTime", "2500" }, new[] { "tbSMTPHost", "127.0.0.1" }, new[] { "tbUserName", "u" }, new[] { "tbPassword", "p" } })
+                    form.Controls.Find(field[0], true)[0].Text = field[1];
+                closer.Start();
+                ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
+            }
+            Assert.Contains("<readOutTime>2500</readOutTime>", File.ReadAllText(file));
+            Preference.init();
+            Assert.Equal(2500, Preference.ReadOutTime);
+        }
+        finally
+        {
+            closer.Dispose();
+            File.WriteAllText(file, saved);
+            Preference.init();
+        }
+    }
+
+    [Fact]
+    public void F11ShowsTheFirstImageFullScreenAndStepsToTheNext()
+    {
+        Tests.DaoTests.FreshDataDirectory();
+        Preference.init();
+        using (FormMain main = new FormMain())
+        {
+            main.Show();
+            // F11 through the window's own key handler (a key sent under a bare Xvfb does not reach it)
+            typeof(FormMain).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { new KeyEventArgs(Keys.F11) });
+            Form player = Application.OpenForms.OfType<LSFullScreenImagePlayer>().Single();
+            try
+            {
+                Assert.True(player.Visible);
+                Assert.Equal(Screen.PrimaryScreen.Bounds, player.Bounds);
+                // the station summary has a translucent white panel from (73,194); the monthly chart is opaque
+                Color first = ((Bitmap)player.BackgroundImage).GetPixel(100, 210);
+                // the player's timer tick, without waiting the ScreenRefreshInterval
+                typeof(LSFullScreenImagePlayer).GetMethod("timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(player, new object[] { null, EventArgs.Empty });
+                Color next = ((Bitmap)player.BackgroundImage).GetPixel(100, 210);
+                Assert.Equal(new[] { 100, 255 }, new int[] { first.A, next.A });
+            }
+            finally
+            {
+                player.Close();
+                main.Close();
+            }
+        }
     }
 }
