@@ -172,4 +172,51 @@ public class SettingsAndSlideshowTests
             }
         }
     }
+
+    // Issue 16: with 告警弹框提醒 on, an alarm that reaches the main window pops up; an event that
+    // is no alarm, or any alarm with the option off, does not.
+    [Fact]
+    public void AlarmPopsUpOnlyWithTheOptionOn()
+    {
+        Tests.DaoTests.FreshDataDirectory();
+        string file = Path.Combine(Application.StartupPath, "config", "system.xml"), saved = File.ReadAllText(file);
+        Preference.init();
+        int popups = 0;
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                popups++;
+                f.Close();
+            }
+        };
+        Action<bool, bool> raise = (notify, isAlert) =>
+        {
+            Preference.AlertNotify = notify;
+            Alert.AlertManager.getInstance().producer(new AlertData { type = Model.SolarType.AlertType.DEVICE, deviceId = 0, dtime = DateTime.Now, value = "2", isAlert = isAlert });
+            for (DateTime end = DateTime.Now.AddSeconds(2); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+        };
+        try
+        {
+            using (FormMain main = new FormMain())
+            {
+                main.Show();
+                closer.Start();
+                raise(true, true);
+                raise(true, false);
+                raise(false, true);
+                main.Close();
+            }
+            Assert.Equal(1, popups);
+        }
+        finally
+        {
+            closer.Dispose();
+            File.WriteAllText(file, saved);
+            Preference.init();
+        }
+    }
 }
+

@@ -18,7 +18,7 @@ namespace QualeRo.Main
     /// <summary>
     /// 主界面：左边是分区和设备树，右边是所选节点的面板（根节点为电站概览），定时刷新
     /// </summary>
-    public class FormMain : Form
+    public class FormMain : Form, INotifyManager
     {
         private MenuStrip menu = new MenuStrip();
         private TreeView tree = new TreeView();
@@ -220,8 +220,22 @@ namespace QualeRo.Main
         private void showEvent(AlertData alert)
         {
             string text = MonitorManager.getInstance().parseAlertMessage(alert);
+            text = alert.dtime.ToString("yyyy-MM-dd HH:mm:ss") + " " + text;
             if (IsHandleCreated)
-                BeginInvoke(new MethodInvoker(delegate { labEvent.Text = alert.dtime.ToString("yyyy-MM-dd HH:mm:ss") + " " + text; }));
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    labEvent.Text = text;
+                    if (alert.isAlert && Preference.Preference.AlertNotify)
+                        showMessage(iString.common_reminder, text);
+                }));
+        }
+
+        /// <summary>
+        /// 告警弹框：在界面线程上显示，轮询线程不等待
+        /// </summary>
+        public void showMessage(string title, string content)
+        {
+            MessageBox.Show(this, content, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void fullScreen()

@@ -369,6 +369,8 @@ namespace QualeRo.Menu
             isSuccess = isSuccess && checkTab2UserName(ref msg);
             //检查密码
             isSuccess = isSuccess && checkTab2Password(ref msg);
+            //检查邮件标题
+            isSuccess = isSuccess && checkTab2Subject(ref msg);
             if (!isSuccess)
             {
                 // Checks stop at the first failure, so msg holds only that one message.
