@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using DAO;
@@ -48,18 +46,12 @@ public class DeviceScreenTests
             readTimeout = 1234, writeTimeout = 2345, createDateTime = created, devcieInstallDateTime = created, unitId = 5, unitName = "A" };
         DeviceDao.insertDevice(d);
         manager.addDevice(d, false);
-        Timer closer = new Timer { Interval = 200 };
-        closer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                f.Close();
-        };
+        Timer closer = ScreenTests.CloseMessageBoxes();
         try
         {
             using (FormEditDevice form = new FormEditDevice(d.id))
             {
                 form.Show();
-                closer.Start();
                 ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
             }
             DeviceData live = manager.getDevice(d.id).deviceData;
@@ -85,22 +77,13 @@ public class DeviceScreenTests
             portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = port, slaveId = 4, writeDBInterval = 300,
             createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now }).ToList();
         string caption = null;
-        Timer closer = new Timer { Interval = 200 };
-        closer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                caption = f.Text;
-                f.Close();
-            }
-        };
+        Timer closer = ScreenTests.CloseMessageBoxes(f => caption = f.Text);
         try
         {
             devices.ForEach(d => { DeviceDao.insertDevice(d); manager.addDevice(d, false); });
             using (FormEditDevice form = new FormEditDevice(devices[1].id))
             {
                 form.Show();
-                closer.Start();
                 form.Controls.Find("tbIpPort", true)[0].Text = "5997";
                 ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
             }
@@ -149,10 +132,7 @@ public class DeviceJobTests : IDisposable
     /// <summary>A stored and monitored device (slave 1) on a device stand-in that holds the registers.</summary>
     DeviceData OnStandIn(int deviceTypeId, int protocolId, string registers)
     {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
+        int port = ModbusTests.FreePort();
         sim = new DeviceSim.Sim("tcp", port, registers);
         sim.Start();
         var d = new DeviceData { name = "dev", deviceTypeId = deviceTypeId, protocolId = protocolId, fileName = "x.xml", capacity = 35,

@@ -36,7 +36,7 @@ public class ModbusTests
         return MonitorManager.getInstance().initProtocol("modbustest");
     }
 
-    static int FreePort()
+    internal static int FreePort()
     {
         TcpListener l = new TcpListener(IPAddress.Loopback, 0);
         l.Start();

@@ -74,10 +74,7 @@ public class PanelTests
     public void DashboardDropsThePowerOfAnInverterThatGoesOffline()
     {
         MonitorManager manager = MonitorManager.getInstance();
-        var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
+        int port = ModbusTests.FreePort();
         var sim = new DeviceSim.Sim("tcp", port, "1 4 7 155\n1 4 8 60\n1 4 9 0\n1 4 10 12300");
         sim.Start();
         DeviceData d = StoredInverter(port);
@@ -123,17 +120,13 @@ public class PanelTests
                 + "<function04><signal address='0' parse='uint16'>Power</signal></function04><function02><signal address='0' v0='0' v1='1' init='0'>Run</signal></function02></deviceType>");
             manager.initProtocol("turnontest");
         }
-        var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
+        int port = ModbusTests.FreePort();
         var sim = new DeviceSim.Sim("tcp", port, "1 3 24603 0\n2 3 24603 0");
         sim.Start();
         var devices = new ushort[] { 1, 2 }.Select(slave => new DeviceData { name = "inv" + slave, deviceTypeId = 1, protocolId = 410, fileName = "turnontest.xml",
             portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = port, slaveId = slave, writeDBInterval = 60,
             createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now }).ToList();
-        Timer closer = new Timer { Interval = 200 };
-        closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
+        Timer closer = ScreenTests.CloseMessageBoxes();
         Action<Control, string> click = (c, name) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
             .Invoke(c.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
         try
@@ -154,7 +147,6 @@ public class PanelTests
                         click(panel, tab);
                 }
                 click(panel, "labRealData");
-                closer.Start();
                 click(panel, "labTurnOn");
             }
             Assert.Equal(new ushort?[] { 0, 0x55 }, new[] { sim.Value(1, 3, 24603), sim.Value(2, 3, 24603) });

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Model;
@@ -18,6 +16,22 @@ using Xunit;
 [Collection("DataDirectory")]
 public class ScreenTests
 {
+    /// <summary>A started timer that closes Mono's message boxes (after handing each to seen), so a test does not wait on them.</summary>
+    internal static Timer CloseMessageBoxes(Action<Form> seen = null)
+    {
+        Timer closer = new Timer { Interval = 200 };
+        closer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                seen?.Invoke(f);
+                f.Close();
+            }
+        };
+        closer.Start();
+        return closer;
+    }
+
     static string CmdFile(string name, string xml)
     {
         string dir = Path.Combine(Application.StartupPath, "cmd", "Custom");
@@ -55,21 +69,11 @@ public class ScreenTests
     {
         string file = CmdFile("screentest_broken", "<cmd><item fc='6' address=");
         string caption = null;
-        Timer closer = new Timer { Interval = 200 };
-        // Closes the message box that the load shows (Mono's MessageBoxForm), so the test does not wait on it.
-        closer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                caption = f.Text;
-                f.Close();
-            }
-        };
+        Timer closer = ScreenTests.CloseMessageBoxes(f => caption = f.Text);
         try
         {
             using (FormCommandList fcl = new FormCommandList(new FormBatchControl()))
             {
-                closer.Start();
                 fcl.Show();
                 Assert.Equal(R.iString.common_reminder, caption);
                 Assert.Empty(((ListBox)fcl.Controls.Find("lbTeams", true)[0]).Items);
@@ -85,10 +89,7 @@ public class ScreenTests
     [Fact]
     public void ProbeFindsTheStandInsSlaves()
     {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
+        int port = ModbusTests.FreePort();
         DeviceSim.Sim sim = new DeviceSim.Sim("rtu", port, "1 3 0 5\n3 3 0 6");
         sim.Start();
         ProbeResult result = null;
@@ -114,12 +115,7 @@ public class SettingsAndSlideshowTests
         Tests.DaoTests.FreshDataDirectory();
         string file = Path.Combine(Application.StartupPath, "config", "system.xml"), saved = File.ReadAllText(file);
         Preference.init(); // as Program.start does before the main window opens
-        Timer closer = new Timer { Interval = 200 };
-        closer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                f.Close();
-        };
+        Timer closer = ScreenTests.CloseMessageBoxes();
         try
         {
             using (FormSystemSetting form = new FormSystemSetting())
@@ -128,7 +124,6 @@ public class SettingsAndSlideshowTests
                 // the mail account must be filled for OK to save
                 foreach (string[] field in new[] { new[] { "txReadOutTime", "2500" }, new[] { "tbSMTPHost", "127.0.0.1" }, new[] { "tbUserName", "u" }, new[] { "tbPassword", "p" } })
                     form.Controls.Find(field[0], true)[0].Text = field[1];
-                closer.Start();
                 ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
             }
             Assert.Contains("<readOutTime>2500</readOutTime>", File.ReadAllText(file));
@@ -182,15 +177,7 @@ public class SettingsAndSlideshowTests
         string file = Path.Combine(Application.StartupPath, "config", "system.xml"), saved = File.ReadAllText(file);
         Preference.init();
         int popups = 0;
-        Timer closer = new Timer { Interval = 200 };
-        closer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-            {
-                popups++;
-                f.Close();
-            }
-        };
+        Timer closer = ScreenTests.CloseMessageBoxes(f => popups++);
         Action<bool, bool> raise = (notify, isAlert) =>
         {
             Preference.AlertNotify = notify;
@@ -203,7 +190,6 @@ public class SettingsAndSlideshowTests
             using (FormMain main = new FormMain())
             {
                 main.Show();
-                closer.Start();
                 raise(true, true);
                 raise(true, false);
                 raise(false, true);

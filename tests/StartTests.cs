@@ -23,10 +23,7 @@ namespace Tests
             string db = Path.Combine(Application.StartupPath, "db", "main.db");
             File.Delete(db);
             DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN, File.ReadAllText(Path.Combine(Application.StartupPath, "db", "main.sql")));
-            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = ModbusTests.FreePort();
             var device = new DeviceData { name = "inv", deviceTypeId = 1, protocolId = 1, fileName = "eapv.xml", portType = PortType.MODBUS_TCP_IP,
                 ip = "127.0.0.1", port = port, slaveId = 1, writeDBInterval = 60, interruptType = (int)InterruptType.suddenness,
                 createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now };
