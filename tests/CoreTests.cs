@@ -36,7 +36,7 @@ namespace Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "vc" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "db"));
-            foreach (string f in new[] { "VerisonCheck.exe", "Util.dll", "System.Data.SQLite.dll", "SQLite.Interop.dll" })
+            foreach (string f in new[] { "VerisonCheck.exe", "Util.dll", "System.Data.SQLite.dll", "libe_sqlite3.so" })
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(dir, f));
             string db = Path.Combine(dir, "db", "main.db");
             using (var conn = new SQLiteConnection("data source=" + db))
