@@ -114,6 +114,7 @@ namespace Alert
 
 			// The first call starts the consumer and attaches the debug trace listener, so the
 			// trace listener is attached once.
+			lock (lockObj)
 			if (consumeThread == null)
 			{
 				consumeThread = new Thread(new ThreadStart(consume));

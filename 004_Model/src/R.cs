@@ -537,11 +537,8 @@ namespace Model
             public static string fensaza_productBase = "生产基地";
             public static string fensaza_gridVol_H = "并网上限电压（V）：";
             public static string fensaza_gridVol_L = "并网下限电压（V）：";
-            /// <summary>
-            /// These labels show the unit V even though the fields hold frequencies.
-            /// </summary>
-            public static string fensaza_gridFreq_H = "并网上限频率（V）：";
-            public static string fensaza_gridFreq_L = "并网下限频率（V）：";
+            public static string fensaza_gridFreq_H = "并网上限频率（Hz）：";
+            public static string fensaza_gridFreq_L = "并网下限频率（Hz）：";
             public static string fensaza_timeSet = "设备时间设置：";
 
             //EAKTF

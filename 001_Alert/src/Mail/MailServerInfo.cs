@@ -84,14 +84,14 @@ namespace Alert.Mail
 		{
 			try
 			{
-				SmtpClient smpt = new SmtpClient();
+				using SmtpClient smpt = new SmtpClient();
 				smpt.Credentials = new NetworkCredential(userName, password);
 				smpt.Host = host;
 				smpt.Port = port;
 				smpt.Timeout = timeout;
 				smpt.EnableSsl = enableSSL;
 
-				MailMessage msg = new MailMessage();
+				using MailMessage msg = new MailMessage();
 				msg.To.Add(address);
 				msg.SubjectEncoding = System.Text.Encoding.UTF8;
 				// The body carries the send time down to milliseconds, for example "2024-01-02

@@ -39,8 +39,8 @@ namespace Alert.Mail
 		/// </summary>
 		public void refreshServer(MailServerInfo info)
 		{
+			rwl.AcquireWriterLock(1000);
 			try{
-				rwl.AcquireWriterLock(1000);
 				mailServerInfo = info.clone();
 			}
 			catch (Exception) {
@@ -65,7 +65,7 @@ namespace Alert.Mail
 		{
 			try
 			{
-				SmtpClient smpt = new SmtpClient();
+				using SmtpClient smpt = new SmtpClient();
 				try
 				{
 					// Settings are read under the reader lock so a concurrent refreshServer cannot
@@ -85,7 +85,7 @@ namespace Alert.Mail
 					rwl.ReleaseReaderLock();
 				}
 
-				MailMessage msg = new MailMessage();
+				using MailMessage msg = new MailMessage();
 				msg.To.Add(message.RecAdr);
 				msg.SubjectEncoding = System.Text.Encoding.UTF8;
 				msg.Body = message.Body;

@@ -65,9 +65,9 @@ namespace Util.Paper
                         sbValue.Remove(0, sbValue.Length);
                         for (i = 0; i < dt.Columns.Count; i++)
                         {
-                            // Values are written with ToString() as they are, with no quoting or
-                            // escaping.
-                            sbValue.Append((row[i]).ToString());
+                            // A value holding a comma, quote or line break is quoted, its quotes doubled.
+                            string value = (row[i]).ToString();
+                            sbValue.Append(value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"");
                             sbValue.Append(",");
                         }
                         sbValue.Remove(sbValue.Length - 1, 1);
