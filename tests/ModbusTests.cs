@@ -16,7 +16,7 @@ using Xunit;
 public class ModbusTests
 {
     const string Registers = "1 4 0 230\n1 4 1 50\n1 3 100 7\n1 3 101 8\n1 2 5 1\n" +
-        "1 4 2 65526\n1 4 3 1\n1 4 4 2\n1 4 5 65535\n1 4 6 65534\n1 4 7 2\n1 4 8 1\n1 4 9 1234";
+        "1 4 2 65526\n1 4 3 1\n1 4 4 2\n1 4 5 65535\n1 4 6 65534\n1 4 7 2\n1 4 8 1\n1 4 9 1234\n1 1 7 1";
     static readonly MonitorManager manager = LoadProtocol();
     static int nextId = 9000;
     readonly List<AlertData> alerts = new List<AlertData>();
@@ -26,14 +26,17 @@ public class ModbusTests
         // initProtocol reads protocol/<lang>/*.xml beside Monitor.dll
         string dir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "modbustest");
         Directory.CreateDirectory(dir);
-        File.WriteAllText(Path.Combine(dir, "modbustest.xml"),
+        string file = Path.Combine(dir, "modbustest.xml");
+        File.WriteAllText(file,
             "<device name='ModbusTest' deviceTypeId='90' protocolId='77'>" +
-            "<function04><s address='0' parse='uint16'>Power</s><s address='1' parse='uint16'>Voltage</s>" +
+            "<function04><!-- registers --><s address='0' parse='uint16'>Power</s><s address='1' parse='uint16'>Voltage</s>" +
             "<s address='2' parse='int16'>I16</s><s address='3' parse='uint32'>U32</s><s address='5' parse='int32'>I32</s>" +
             "<s address='7' parse='uint32swap'>U32S</s><s address='9' parse='uint16' factor='10'>F10</s></function04>" +
             "<function03><s address='100' parse='uint16'>Setpoint</s></function03>" +
-            "<function02><s address='5' v0='Off' v1='On' init='0'>Run</s></function02></device>");
-        return MonitorManager.getInstance().initProtocol("modbustest");
+            "<function02><!-- bits --><s address='5' v0='Off' v1='On' init='0'>Run</s></function02>" +
+            "<function01><s address='7' v0='Off' v1='On' init='0'>Coil</s></function01></device>");
+        using (File.OpenRead(file)) // another reader holds the file open
+            return MonitorManager.getInstance().initProtocol("modbustest");
     }
 
     internal static int FreePort()
@@ -106,6 +109,8 @@ public class ModbusTests
             Assert.Equal("50", device.signalInputRegisters[1].val);
             Assert.Equal("7", device.signalHoldRegisters[100].val);
             Assert.Equal(1, device.signalDiscreteInputs[5].val);
+            Assert.Equal(1, device.signalCoils[7].val);
+            Assert.Equal(1, device.signalCoils[7].signal.FunctionCode);
             // each parse kind of the protocol file: signed, 32-bit word order and its swap, factor
             Assert.Equal(new[] { "-10", "65538", "-2", "65538", "123.4" }, new[] { 2, 3, 5, 7, 9 }.Select(a => device.signalInputRegisters[(ushort)a].val));
             Assert.True(Alerted(AlertType.DEVICE, "1"));

@@ -128,7 +128,9 @@ namespace Monitor
                 try
                 {
                     System.Threading.Monitor.Enter(lockObj);
-                    if (buffer.Count == 0)
+                    // The flag is checked again under the lock, since exit() may have set it and
+                    // pulsed after the loop test and before the lock was taken.
+                    if (buffer.Count == 0 && !existFlag)
                     {
                         log.Info("发电量队列无数据，消费者等待...");
                         // Waits until producer or exit pulses. The count is re-checked after

@@ -143,7 +143,7 @@ namespace Monitor
             foreach (FileInfo fi in localeDir.GetFiles())
             {
                 if (!fi.Name.EndsWith(".xml")) continue;
-                using (FileStream fs = File.Open(fi.FullName, FileMode.Open))
+                using (FileStream fs = File.OpenRead(fi.FullName))
                 {
                     System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                     // Disables external entity and DTD resolution while loading protocol files.

@@ -47,7 +47,9 @@ namespace Monitor
                 try
                 {
                     System.Threading.Monitor.Enter(lockObj);
-                    if (buffer.Count == 0)
+                    // existFlag is checked under the lock too, or an exit() between the loop test
+                    // and Enter pulses no one and the wait never ends.
+                    if (buffer.Count == 0 && !existFlag)
                     {
                         log.Info("功率队列无数据，消费者等待...");
                         // A single wait, with the count checked again after it, because exit wakes

@@ -151,13 +151,17 @@ namespace Monitor.Port
         {
             enable = false;
 
-            // The timer is halted before the connection closes, so no new tick can reopen it.
+            // The timer is halted before the connection closes, so no new tick starts; closing
+            // at once also ends a read that a running tick is blocked in.
             timer.Change(-1, -1);
             close();
             isOpened = false;
             // 保证定时器的任务已经执行完毕
             System.Threading.Monitor.Enter(timerLocker);
             System.Threading.Monitor.Exit(timerLocker);
+            // A tick that was running may have reopened the connection meanwhile.
+            close();
+            isOpened = false;
 
             foreach (Device device in deviceList.Values)
             {

@@ -17,10 +17,9 @@ namespace Monitor.Protocol
         internal static DeviceType load(XmlDocument doc, string fileName)
         {
             DeviceType deviceType = new DeviceType();
-            // Only the document's last child node is read as the device type element, so anything
-            // placed after the root (for example a trailing processing instruction) would be
-            // parsed here instead.
-            XmlNode node = doc.LastChild;
+            // The root element is the device type element, whatever comments or processing
+            // instructions stand after it.
+            XmlNode node = doc.DocumentElement;
 
             //解析类型描述
             deviceType.name = node.Attributes["name"].Value;
@@ -71,9 +70,7 @@ namespace Monitor.Protocol
             if (deviceNode != null)
             {
                 deviceType.signalCoils = new Dictionary<ushort, DigitalSignalType>();
-                // Coils are built with function code 3 here, while initModbusMessages uses 1 for
-                // their read messages.
-                initDigitalType(deviceType.signalCoils, deviceType, 3, deviceNode);
+                initDigitalType(deviceType.signalCoils, deviceType, 1, deviceNode);
             }
 
             //生成相应的Message，分配给不同的COM/IP端口
@@ -92,6 +89,9 @@ namespace Monitor.Protocol
         {
             foreach (XmlNode subNode in node.ChildNodes)
             {
+                // Comments and other non-element nodes among the registers carry no signal.
+                if (subNode.NodeType != XmlNodeType.Element)
+                    continue;
 
                 AnalogSignalType signal = new AnalogSignalType(functionCode);
                 signal.address = ushort.Parse(subNode.Attributes["address"].Value);
@@ -146,6 +146,8 @@ namespace Monitor.Protocol
         {
             foreach (XmlNode subNode in node.ChildNodes)
             {
+                if (subNode.NodeType != XmlNodeType.Element)
+                    continue;
                 DigitalSignalType signal = new DigitalSignalType(functionCode);
                 signal.address = ushort.Parse(subNode.Attributes["address"].Value);
                 signal.name = subNode.InnerText;
