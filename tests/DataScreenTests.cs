@@ -63,12 +63,12 @@ public class ExportAndPropertyTests
             string pdir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "exporttest");
             Directory.CreateDirectory(pdir);
             File.WriteAllText(Path.Combine(pdir, "exporttest.xml"),
-                "<device name='ExportTest' deviceTypeId='93' protocolId='79'><function04><s address='0' parse='uint16'>Power</s></function04></device>");
+                "<device name='ExportTest' deviceTypeId='93' protocolId='79'><function04><s address='0' parse='uint16'>Power, AC</s></function04></device>");
             manager.initProtocol("exporttest");
         }
         DateTime day = DateTime.Today.AddDays(-1);
         var devices = new List<DeviceData>();
-        foreach (string name in new[] { "exp-a", "exp-b" })
+        foreach (string name in new[] { "exp-a", "exp-b", "exp-a" })
         {
             var d = new DeviceData { name = name, deviceTypeId = 93, protocolId = 79, fileName = "exporttest.xml", portType = PortType.MODBUS_TCP_IP,
                 ip = "127.0.0.1", port = 5997, slaveId = (ushort)(devices.Count + 1), createDateTime = day, devcieInstallDateTime = day };
@@ -114,11 +114,18 @@ public class ExportAndPropertyTests
             }
             using (ZipFile archive = new ZipFile(zip))
             {
-                ZipEntry entry = archive.Cast<ZipEntry>().Single();
-                Assert.Equal("exp-a.csv", entry.Name);
-                string[] rows = new StreamReader(archive.GetInputStream(entry)).ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
-                string date = day.ToString("yyyy-MM-dd"); // rows after the header line
-                Assert.Equal(new[] { date + " 10:00:00,10", date + " 11:00:00,11" }, rows.Skip(1));
+                var names = new List<string>();
+                foreach (ZipEntry entry in archive)
+                {
+                    string[] rows = new StreamReader(archive.GetInputStream(entry)).ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                    Assert.EndsWith(",\"Power, AC\"", rows[0]); // a name with a comma stays one column
+                    int n = rows[1].EndsWith(",10") ? 0 : 2; // which of the two devices named exp-a
+                    string date = day.ToString("yyyy-MM-dd"); // rows after the header line
+                    Assert.Equal(new[] { date + " 10:00:00," + (n * 100 + 10), date + " 11:00:00," + (n * 100 + 11) }, rows.Skip(1));
+                    names.Add(entry.Name.Replace("_" + devices[n].id, ""));
+                }
+                // each has its own file, the later one with its id added to the name
+                Assert.Equal(new[] { "exp-a.csv", "exp-a.csv" }, names);
             }
         }
         finally
@@ -132,14 +139,18 @@ public class ExportAndPropertyTests
     [Fact]
     public void StationPropertiesShowDeviceCountAndCapacitySum()
     {
-        Tests.DaoTests.FreshDataDirectory();
+        string dir = Tests.DaoTests.FreshDataDirectory();
         foreach (double capacity in new[] { 35.0, 35, 500 })
             DeviceDao.insertDevice(new DeviceData { name = "p" + capacity, capacity = capacity, createDateTime = DateTime.Today, devcieInstallDateTime = DateTime.Today,
                 fileName = "eapv.xml", portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = 502, slaveId = 1, deviceTypeId = 1, protocolId = 1 });
+        string big = Path.Combine(dir, "db", DeviceDao.getDevices()[0].id + ".db");
+        using (FileStream fs = File.Create(big))
+            fs.SetLength(3L << 29); // a sparse 1.5 GB readings db
         using (FormStationProperty form = new FormStationProperty())
         {
             form.Show();
-            Assert.Equal(new[] { "3", "570 kW" }, new[] { form.Controls.Find("lbDeviceCount", true)[0].Text, form.Controls.Find("lbStationValume", true)[0].Text });
+            Assert.Equal(new[] { "3", "570 kW", "1.5 GB" }, new[] { "lbDeviceCount", "lbStationValume", "lbDataSize" }.Select(n => form.Controls.Find(n, true)[0].Text));
         }
+        File.Delete(big);
     }
 }

@@ -52,6 +52,10 @@ public class DeviceScreenTests
             using (FormEditDevice form = new FormEditDevice(d.id))
             {
                 form.Show();
+                // a capacity box left with a lone point is reported, and the form stays open
+                form.Controls.Find("tbCapacity", true)[0].Text = ".";
+                ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
+                form.Controls.Find("tbCapacity", true)[0].Text = "35";
                 ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
             }
             DeviceData live = manager.getDevice(d.id).deviceData;
@@ -94,6 +98,35 @@ public class DeviceScreenTests
         {
             closer.Dispose();
             devices.Where(d => manager.getDevice(d.id) != null).ToList().ForEach(d => manager.removeDevice(manager.getDevice(d.id).deviceData));
+        }
+    }
+
+    // Issue 26: when the database refuses to delete a unit with its devices, the devices stay monitored.
+    [Fact]
+    public void FailedDeleteOfAUnitWithItsDevicesKeepsThemMonitored()
+    {
+        MonitorManager manager = Manager();
+        var d = new DeviceData { name = "inv-unit", deviceTypeId = 91, protocolId = 78, fileName = "devscreentest.xml", portType = PortType.MODBUS_TCP_IP,
+            ip = "127.0.0.1", port = 5995, slaveId = 1, createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now, unitId = 3 };
+        DeviceDao.insertDevice(d);
+        manager.addDevice(d, false);
+        DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN, "create trigger keep before delete on tbDevice begin select raise(fail, 'x'); end;");
+        Timer closer = ScreenTests.CloseMessageBoxes();
+        try
+        {
+            using (FormDeleteUnit form = new FormDeleteUnit(new UnitData { id = 3 }))
+            {
+                form.Show();
+                ((CheckBox)form.Controls.Find("cbDeleteDevice", true)[0]).Checked = true;
+                ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
+            }
+            Assert.NotNull(manager.getDevice(d.id));
+        }
+        finally
+        {
+            closer.Dispose();
+            if (manager.getDevice(d.id) != null)
+                manager.removeDevice(d);
         }
     }
 }
@@ -167,7 +200,9 @@ public class DeviceJobTests : IDisposable
         string file = Path.Combine(dir, "devices.xml");
         File.WriteAllText(file, "<station><solar_ip>127.0.0.1</solar_ip><DeviceDescrip>"
             + "<device protocoId='5' portType='1' port='5031' addr='3' name='tcp3' />"
-            + "<device protocoId='2' portType='3' port='5032' addr='4' name='rtu4' /></DeviceDescrip></station>");
+            + "<device protocoId='2' portType='3' port='5032' addr='4' name='rtu4' />"
+            // two serial devices on one com port with one slave id: the second is refused
+            + "<device protocoId='2' portType='2' com='com7' addr='4' name='s7' /><device protocoId='2' portType='2' com='com7' addr='4' name='s7b' /></DeviceDescrip></station>");
         var added = new List<string>();
         using (Timer answer = Answer(file))
         using (FormBatchInput form = new FormBatchInput(d => added.Add(d.name)))
@@ -176,9 +211,9 @@ public class DeviceJobTests : IDisposable
             ((Button)form.Controls.Find("btnAddDevice", true)[0]).PerformClick();
         }
         List<DeviceData> stored = DeviceDao.getDevices();
-        Assert.Equal(new[] { "tcp3 5 MODBUS_TCP_IP 5031 3", "rtu4 2 MODBUS_WIFI_RTU 5032 4" },
+        Assert.Equal(new[] { "tcp3 5 MODBUS_TCP_IP 5031 3", "rtu4 2 MODBUS_WIFI_RTU 5032 4", "s7 2 MODBUS_SERIAL 502 4" },
             stored.Select(d => string.Join(" ", d.name, d.protocolId, d.portType, d.port, d.slaveId)));
-        Assert.Equal(new[] { "tcp3", "rtu4" }, added);
+        Assert.Equal(new[] { "tcp3", "rtu4", "s7" }, added);
         foreach (DeviceData d in stored)
         {
             Assert.Contains("sid_04_8", DataDao.select(d.id, DateTime.MinValue, DateTime.MaxValue, true).Columns.Cast<DataColumn>().Select(c => c.ColumnName));
@@ -236,12 +271,19 @@ public class DeviceJobTests : IDisposable
     public void RenameGivesAnInverterTheNameInItsRegisters()
     {
         DeviceData d = OnStandIn(1, 1, string.Concat("Roof-North-7A".Select((c, i) => "1 3 " + (323 + i) + " " + (int)c + "\n")));
+        // a checked device that is no inverter, which the rename skips
+        var meter = new DeviceData { name = "meter", deviceTypeId = 4, protocolId = 1, fileName = "x.xml", portType = PortType.MODBUS_TCP_IP,
+            ip = "127.0.0.1", port = d.port, slaveId = 2, createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now };
+        DeviceDao.insertDevice(meter);
+        manager.addDevice(meter, false);
         var renamed = new List<string>();
         using (Timer answer = Answer())
         using (FormBatchEditDeviceName form = new FormBatchEditDeviceName(x => renamed.Add(x.name)))
         {
             form.Show();
             ((Button)form.Controls.Find("btnStartTranst", true)[0]).PerformClick();
+            // the completion message came all the same: it resets the bar
+            Assert.Equal(0, ((ProgressBar)form.Controls.Find("progressBar1", true)[0]).Value);
         }
         Assert.Equal(new[] { "Roof-North-7A" }, renamed);
         Assert.Equal("Roof-North-7A", DeviceDao.getDevices().Single(x => x.id == d.id).name);

@@ -122,9 +122,15 @@ public class SettingsAndSlideshowTests
             {
                 form.Show();
                 // the mail account must be filled for OK to save
-                foreach (string[] field in new[] { new[] { "txReadOutTime", "2500" }, new[] { "tbSMTPHost", "127.0.0.1" }, new[] { "tbUserName", "u" }, new[] { "tbPassword", "p" } })
+                foreach (string[] field in new[] { new[] { "txReadOutTime", "2500" }, new[] { "tbPrice", "7" }, new[] { "tbScreenRefreshInterval", "1.5" },
+                    new[] { "tbSMTPHost", "127.0.0.1" }, new[] { "tbUserName", "u" }, new[] { "tbPassword", "p" } })
                     form.Controls.Find(field[0], true)[0].Text = field[1];
-                ((Button)form.Controls.Find("btOK", true)[0]).PerformClick();
+                Button ok = (Button)form.Controls.Find("btOK", true)[0];
+                ok.PerformClick();
+                // a refresh interval that is no whole number is refused before anything is stored
+                Assert.DoesNotContain("<price>7</price>", File.ReadAllText(file));
+                form.Controls.Find("tbScreenRefreshInterval", true)[0].Text = "10";
+                ok.PerformClick();
             }
             Assert.Contains("<readOutTime>2500</readOutTime>", File.ReadAllText(file));
             Preference.init();
@@ -135,6 +141,36 @@ public class SettingsAndSlideshowTests
             closer.Dispose();
             File.WriteAllText(file, saved);
             Preference.init();
+        }
+    }
+
+    // Issue 26: OK pressed again after the subscriptions failed to store keeps one recipient.
+    [Fact]
+    public void RecipientIsStoredOnceWhenOkIsPressedAgainAfterAFailure()
+    {
+        Tests.DaoTests.FreshDataDirectory();
+        DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN, "create trigger refuse before insert on tbUserAlertRelation begin select raise(fail, 'x'); end;");
+        Timer closer = ScreenTests.CloseMessageBoxes();
+        try
+        {
+            using (FormAddAlertOfUser form = new FormAddAlertOfUser(new UserData()))
+            {
+                form.Show();
+                form.Controls.Find("tbEmailAddress", true)[0].Text = "a@b.c";
+                // a device node as Load makes it for a monitored device (its id in the Tag)
+                ((TreeView)form.Controls.Find("treeView1", true)[0]).Nodes.Add(new TreeNode("d") { Tag = 4, Checked = true });
+                Button ok = (Button)form.Controls.Find("btOK", true)[0];
+                ok.PerformClick();
+                ok.PerformClick();
+                DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN, "drop trigger refuse;");
+                ok.PerformClick();
+            }
+            UserData user = DAO.UserDao.getUsers().Single();
+            Assert.Equal(new[] { 4 }, DAO.UserAlertRelationDao.getDeviceIdsOfUser(user.id));
+        }
+        finally
+        {
+            closer.Dispose();
         }
     }
 

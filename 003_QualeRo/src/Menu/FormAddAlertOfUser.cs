@@ -182,8 +182,10 @@ namespace QualeRo.Menu
 			{
 				user.email = tbEmailAddress.Text;
 				// The user is inserted before the relations are built, because each relation row
-				// takes user.id after this call.
-				UserDao.insertUser(user);
+				// takes user.id after this call. A retry after a failed relation insert keeps the
+				// user already stored (id no longer -1) instead of storing it again.
+				if (user.id == -1)
+					UserDao.insertUser(user);
 				List<UserAlertRelationData> UARDList = new List<UserAlertRelationData>();
 				// Load adds only top-level device nodes, so child nodes need no walk. If none is
 				// checked, an empty list is passed.

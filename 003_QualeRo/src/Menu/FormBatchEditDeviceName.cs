@@ -108,6 +108,7 @@ namespace QualeRo.Menu
 
                         if (devName == null)
                         {
+                            progressBar1.Maximum--;
                             continue;
                         }
 
@@ -121,15 +122,15 @@ namespace QualeRo.Menu
                     {
                         // A failed read lowers the maximum by one, so the final Value == Maximum
                         // check can still pass. Devices skipped by the type check or the null name
-                        // change neither value.
+                        // lower it too.
                         progressBar1.Maximum = --progressBar1.Maximum;
                     }
                 }
+                else
+                    progressBar1.Maximum--;
             }
 
-            // The message shows only when every counted device succeeded or failed, which means it
-            // never shows when a string inverter was skipped for an unknown protocol or when any
-            // checked device is of another type.
+            // The message shows once every checked device was renamed, failed or skipped.
             if (progressBar1.Value == progressBar1.Maximum)
             {
                 MessageBox.Show("组串设备名称更新完成!");

@@ -292,7 +292,7 @@ namespace QualeRo.Menu
                 loop = 0;
                 for (; loop < table.Columns.Count; loop++)
                 {
-                    title.Append(table.Columns[loop].ColumnName);
+                    title.Append(csvField(table.Columns[loop].ColumnName));
                     title.Append(",");
                 }
                 // This drops the comma after the last header. It needs at least one column, which
@@ -314,7 +314,7 @@ namespace QualeRo.Menu
                         if (table.Columns[loop].DataType == typeof(DateTime))
                             record.Append((DateTime.Parse(row[loop].ToString())).ToString("yyyy-MM-dd HH:mm:ss"));
                         else
-                            record.Append(row[loop].ToString());
+                            record.Append(csvField(row[loop].ToString()));
                         record.Append(",");
                     }
                     // This drops the comma after the last field of the row.
@@ -328,6 +328,15 @@ namespace QualeRo.Menu
             FileInfo fileInfo = new FileInfo(tmpFile);
 
             return fileInfo;
+        }
+
+        /// <summary>
+        /// A field holding a comma, a quote or a line break is quoted, its quotes doubled, so it
+        /// stays one column.
+        /// </summary>
+        private static string csvField(string value)
+        {
+            return value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
@@ -351,6 +360,7 @@ namespace QualeRo.Menu
             {
                 filepath = fileDialog.FileName.ToString();
             }
+            fileDialog.Dispose();
 
             return filepath;
         }
@@ -425,9 +435,12 @@ namespace QualeRo.Menu
                     // trailing-comma removal below from running on an empty builder.
                     if (dt != null && dt.Columns.Count > 0)
                     {
-                        // The temp file is named after the device. Devices with the same name
-                        // write to the same path, and FileMode.Create truncates the earlier file.
-                        FileInfo tmpFile = convertDatatable2File(mDeviceInfos[i].name, dt);
+                        // The temp file is named after the device. A later device of the same name
+                        // gets its id added, so it does not overwrite the earlier device's file.
+                        string name = mDeviceInfos[i].name;
+                        if (fileList.Exists(f => string.Equals(f.Name, name + ".csv", StringComparison.OrdinalIgnoreCase)))
+                            name += "_" + mDeviceInfos[i].deviceId;
+                        FileInfo tmpFile = convertDatatable2File(name, dt);
                         fileList.Add(tmpFile);
                     }
 

@@ -41,7 +41,11 @@ namespace QualeRo.Menu
         private bool addSingleDeviceWithTCP(DeviceData deviceData)
         {
             //判断设备是否已存在，根据ip port islave_addr三个属性判断
-            if (MonitorManager.getInstance().isDeviceExist(deviceData.ip, deviceData.port, deviceData.slaveId))
+            // A serial device is looked up by its com name and slave id, as the monitor keys its
+            // ports; the fixed ip and port that serial entries get name no port.
+            if (deviceData.portType == SolarType.PortType.MODBUS_SERIAL
+                ? MonitorManager.getInstance().isDeviceExist(deviceData.com, deviceData.slaveId)
+                : MonitorManager.getInstance().isDeviceExist(deviceData.ip, deviceData.port, deviceData.slaveId))
             {
                 // The first Format inserts the placeholders "{0}:{1}" and "{2}" as argument text.
                 // Format does not rescan argument text, so these placeholders survive for the
@@ -299,12 +303,12 @@ namespace QualeRo.Menu
                 //打开Xml文件
                 try
                 {
-                    FileStream fs = File.Open(fileName, FileMode.Open);
                     XmlDocument doc = new XmlDocument();
                     // With a null resolver, external DTDs and entities referenced by the file are
                     // not fetched.
                     doc.XmlResolver = null;
-                    doc.Load(fs);
+                    using (FileStream fs = File.Open(fileName, FileMode.Open))
+                        doc.Load(fs);
                     load(doc, fileName);
                 }
                 catch
@@ -328,13 +332,18 @@ namespace QualeRo.Menu
             if (DialogResult.OK == MessageBox.Show("确定导入设备?", "导入设备", MessageBoxButtons.OKCancel))
             {
                 // Import stops at the first device that is a duplicate or fails to store. Devices
-                // handled before it remain added.
+                // handled before it remain added, and the success message is not shown.
+                bool imported = true;
                 foreach (DeviceData data in datas)
                 {
                     if (!addSingleDeviceWithTCP(data))
+                    {
+                        imported = false;
                         break;
+                    }
                 }
-                MessageBox.Show("设备导入成功！");
+                if (imported)
+                    MessageBox.Show("设备导入成功！");
                 this.Close();
             }
         }

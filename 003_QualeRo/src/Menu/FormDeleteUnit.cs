@@ -191,16 +191,15 @@ namespace QualeRo.Menu
                 }
             }
 
-            foreach (DeviceData deviceData in devicesInUnit)
-            {
-                MonitorManager.getInstance().removeDevice(deviceData,true);
-            }
-
             try
             {
-                // The collected list is passed along, so the database call receives the same
-                // devices that were just removed from the monitor.
+                // The collected list is passed along, and the devices leave the monitor only after
+                // the database call went through, so a failed delete keeps them for a retry.
                 DAO.UnitDao.deleteUnitWithDevices(mUnitData.id,devicesInUnit);
+                foreach (DeviceData deviceData in devicesInUnit)
+                {
+                    MonitorManager.getInstance().removeDevice(deviceData,true);
+                }
                 this.DialogResult = DialogResult.OK;
             }
             catch (System.Exception)

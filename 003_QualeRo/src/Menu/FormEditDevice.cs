@@ -253,9 +253,6 @@ namespace QualeRo.Menu
                 deviceData.id = upDevice.deviceData.id;
                 deviceData.deviceTypeId = upDevice.deviceData.deviceTypeId;
                 deviceData.protocolId = upDevice.deviceData.protocolId;
-                // The capacity is parsed even when its box is disabled. tbCapacity_KeyPress allows
-                // only digits and at most one decimal point.
-                deviceData.capacity = double.Parse(tbCapacity.Text);
                 deviceData.fileName = upDevice.deviceData.fileName;
                 if (cbCommunicFlag.SelectedIndex == 0)
                     deviceData.interruptType = 0;
@@ -272,6 +269,10 @@ namespace QualeRo.Menu
 
                 try
                 {
+                    // The capacity is parsed even when its box is disabled. tbCapacity_KeyPress allows
+                    // only digits and at most one decimal point, so an empty box or a lone point
+                    // fails here and is reported by the catch below, the form staying open.
+                    deviceData.capacity = double.Parse(tbCapacity.Text);
                     //重新初始化ip，端口，串口
                     deviceData.ip = upDevice.deviceData.ip;
                     deviceData.port = upDevice.deviceData.port;

@@ -158,10 +158,10 @@ namespace QualeRo.Menu
                         this.tbPageIndex.Enabled = true;
                         this.lbPagesSum.Text = string.Format("/ {0}", this.getPageCount());
                         // First and previous are off on page 1; next and last are off on the final
-                        // page.
+                        // page, and next also past it.
                         this.btFirst.Enabled = (PageIndex == 1) ? false : true;
                         this.btLast.Enabled = (PageIndex == getPageCount()) ? false : true;
-                        this.btNext.Enabled = ((PageIndex == getPageCount())) ? false : true;
+                        this.btNext.Enabled = ((PageIndex >= getPageCount())) ? false : true;
                         this.btPre.Enabled = (PageIndex == 1) ? false : true;
 
                         // With a single page there is nowhere to step.
@@ -463,6 +463,7 @@ namespace QualeRo.Menu
         {
             FormBatchExport form = new FormBatchExport();
             form.ShowDialog();
+            form.Dispose();
         }
 
         protected override void Dispose(bool disposing)

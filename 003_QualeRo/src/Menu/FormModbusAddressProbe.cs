@@ -66,7 +66,7 @@ namespace QualeRo.Menu
                     MessageBox.Show("端口必须为1-65535！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
-                if (ok && (port < 0 || port > 65535))
+                if (ok && (port < 1 || port > 65535))
                 {
                     ok = false;
                     MessageBox.Show("端口必须为1-65535！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -77,6 +77,7 @@ namespace QualeRo.Menu
             DialogResult result = dilog.ShowDialog();
             if (result == DialogResult.OK)
                 path = dilog.FileName.ToString();
+            dilog.Dispose();
             return path;
         }
 

@@ -50,10 +50,12 @@ namespace QualeRo.Menu
 
             if (size < 1024)
                 lbDataSize.Text = size.ToString() + R.iString.stationProperty_bytes;
-            else if (size > 1024 && size < 1048576)
+            else if (size >= 1024 && size < 1048576)
                 lbDataSize.Text = (Math.Round(size / 1024.0, 1)).ToString() + " KB";
             else if (size >= 1048576 && size < kb * 1024)
                 lbDataSize.Text = (Math.Round(size / (kb * 1.00), 2)).ToString() + " MB";
+            else
+                lbDataSize.Text = (Math.Round(size / (kb * 1024.0), 2)).ToString() + " GB";
             lbStationValume.Text = capacity.ToString() + " kW";
         }
 

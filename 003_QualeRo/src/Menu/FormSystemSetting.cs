@@ -228,7 +228,10 @@ namespace QualeRo.Menu
             }
 
             //check 全频率界面切换频率
-            if (isSuccess == true && string.IsNullOrEmpty(tbScreenRefreshInterval.Text))
+            // It is saved with int.Parse and becomes the slideshow timer's interval, so it must be
+            // a whole number of seconds from 1 up.
+            int refreshInterval;
+            if (isSuccess == true && (!int.TryParse(tbScreenRefreshInterval.Text, out refreshInterval) || refreshInterval < 1))
             {
                 MessageBox.Show(R.iString.system_switchFrequentNotEmpty, R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 isSuccess = false;

@@ -155,6 +155,7 @@ namespace QualeRo.Menu
                     PollModbus(i);
                     result = 0;
                     ResponseAddress.Add(i.ToString());
+                    DoStep(i);
                     // With Continue false the scan stops at the first answering address.
                     if (!Connection.Continue)
                     {
