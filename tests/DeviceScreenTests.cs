@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DAO;
@@ -10,7 +11,11 @@ using Model;
 using Model.SolarType;
 using Monitor;
 using QualeRo.Device;
+using QualeRo.Device.Invertor;
+using QualeRo.Device.Invertor.EAGF;
 using QualeRo.Device.Invertor.EAKTF;
+using QualeRo.Device.Invertor.FENSAZA;
+using QualeRo.Device.Invertor.FENSAZA_ori;
 using QualeRo.Menu;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
@@ -210,25 +215,107 @@ public class DeviceJobTests : IDisposable
     public void OtherDevicePanelShowsTheDevicesValues()
     {
         DeviceData d = OnStandIn(4, 1, "1 4 0 800\n1 4 1 253\n1 4 2 301\n1 4 3 45\n1 4 4 90\n1 4 5 612");
+        AnalogSignalType radiation = manager.getDeviceType(4, 1).signalInputRegisters[0];
         manager.start();
         try
         {
             for (int i = 0; i < 100 && manager.getDevice(d.id).connectState != EDeviceConnectState.CONNECT_SUCCESS; i++)
                 Thread.Sleep(100);
+            // Issue 25: a signal that is not recorded (nor enum) gets no cell, and the values after it stay beside their names.
+            foreach (bool recorded in new[] { true, false })
             using (Form host = new Form())
             using (CSolarDevice panel = new CSolarDevice(d.id))
             {
+                radiation.isRecord = recorded;
                 host.Controls.Add(panel);
                 host.Show();
                 panel.solarRefresh();
                 DataGridView grid = (DataGridView)panel.Controls.Find("dataGridView1", true)[0];
-                Assert.Equal(new[] { "辐照度", "800 W/m²", "环境温度", "25.3 ℃", "风向", "90 °", "相对湿度", "61.2 %RH" },
+                Assert.Equal(recorded ? new[] { "辐照度", "800 W/m²", "环境温度", "25.3 ℃", "风向", "90 °", "相对湿度", "61.2 %RH" }
+                    : new[] { "环境温度", "25.3 ℃", "组件温度", "30.1 ℃", "相对湿度", "61.2 %RH", "", "" },
                     new[] { 0, 2 }.SelectMany(i => grid.Rows[i].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
             }
         }
         finally
         {
+            radiation.isRecord = true;
             manager.stop();
+        }
+    }
+
+    // Issue 25: the clear commands of the EAGF panel send 0xFFFF, not the parity choice.
+    [Fact]
+    public void EagfClearCommandsWriteTheCommandValue()
+    {
+        DeviceData d = OnStandIn(1, 2, "1 3 21 0\n1 3 22 0");
+        using (Timer answer = Answer())
+        using (FormEAGFInfo form = new FormEAGFInfo(manager.getDevice(d.id)))
+        {
+            form.Show();
+            ((TabControl)form.Controls.Find("tabControl1", true)[0]).SelectedIndex = 1;
+            foreach (string choice in new[] { "radClearDataRecord", "radClearEnergyData" })
+            {
+                ((RadioButton)form.Controls.Find(choice, true)[0]).Checked = true;
+                ((Button)form.Controls.Find("btnSetSystemVal", true)[0]).PerformClick();
+            }
+        }
+        Assert.Equal(new ushort?[] { 0xFFFF, 0xFFFF }, new[] { sim.Value(1, 3, 21), sim.Value(1, 3, 22) });
+    }
+
+    // Issue 25: a nation code set on the FENSAZA panel is shown from register 0x10, where it was written.
+    [Fact]
+    public void FensazaShowsTheNationCodeItSet()
+    {
+        DeviceData d = OnStandIn(1, 2, string.Concat(Enumerable.Range(0, 20).Select(a => "1 3 " + a + " 0\n")));
+        using (Timer answer = Answer())
+        using (FormFensaZaSetParam form = new FormFensaZaSetParam(manager.getDevice(d.id)))
+        {
+            form.Show();
+            ((ComboBox)form.Controls.Find("cbNationCode", true)[0]).SelectedIndex = 2;
+            ((Button)form.Controls.Find("btnSetNationCode", true)[0]).PerformClick();
+            form.upData(1);
+            Assert.Equal("TUV", form.Controls.Find("txNationCode", true)[0].Text);
+        }
+    }
+
+    // Issue 25: FENSAZA_ori limits: a failed write is reported, pasted text that is no number gets the range
+    // message; the clock shows afternoon hours.
+    [Fact]
+    public void FensazaOriLimitReportsTheWriteAndRefusesText()
+    {
+        DeviceData d = OnStandIn(1, 2, "1 3 1 0");
+        sim.Stop();
+        var texts = new List<string>();
+        Timer closer = ScreenTests.CloseMessageBoxes(f => texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)));
+        using (closer)
+        using (FormFENSAZA_ISetParam form = new FormFENSAZA_ISetParam(manager.getDevice(d.id)))
+        {
+            form.Show();
+            ((Button)form.Controls.Find("btnVol_H", true)[0]).PerformClick();
+            form.Controls.Find("txtVol_L", true)[0].Text = "18o0";
+            ((Button)form.Controls.Find("btnVol_L", true)[0]).PerformClick();
+            DateTimePicker clock = (DateTimePicker)form.Controls.Find("setDateTime", true)[0];
+            clock.Value = new DateTime(2024, 3, 1, 15, 4, 5);
+            Assert.Equal("2024-03-01 15:04:05", clock.Text);
+        }
+        Assert.Equal(new[] { R.iString.fensaza_setFail, R.iString.eaktf_inputValueRange + "[1700,1900]" }, texts);
+    }
+
+    // Issue 25: the detail window of an inverter with an odd number of shown signals (EAPV: 11) follows its connection.
+    [Fact]
+    public void DetailWindowShowsTheConnectionOfAnOddSignalCount()
+    {
+        DeviceData d = OnStandIn(1, 1, string.Concat(Enumerable.Range(0, 13).Select(a => "1 4 " + a + " 0\n1 2 " + a + " 0\n1 3 " + (a + 323) + " 0\n")) + "1 3 24603 0");
+        Monitor.Device device = manager.getDevice(d.id);
+        using (FormDetailDeviceInfo form = new FormDetailDeviceInfo(device))
+        {
+            form.Show();
+            manager.start();
+            for (int i = 0; i < 100 && device.connectState != EDeviceConnectState.CONNECT_SUCCESS; i++)
+                Thread.Sleep(100);
+            form.updateData(device);
+            manager.stop();
+            Assert.Equal(R.iString.common_connectSuccess, form.Controls.Find("lbConnectState", true)[0].Text);
         }
     }
 

@@ -122,9 +122,12 @@ namespace QualeRo.Device
                 Dictionary<ushort, AnalogSignal> signals = device.signalInputRegisters??device.signalHoldRegisters;
                 int index=0;
                 // tag alternates between the left value cell (column 1) and the right one (column
-                // 3). index moves to the next row only after a right cell is written.
+                // 3). index moves to the next row only after a right cell is written. The signals
+                // are the ones that Load gave cells, enum or recorded.
                 foreach (KeyValuePair<ushort, AnalogSignal> kvp in signals)
                 {
+                    if (kvp.Value == null || (!kvp.Value.signal.isEnum && !kvp.Value.signal.isRecord))
+                        continue;
                     if (kvp.Value !=null && tag == 0)
                     {
                         // A unit is appended on the left only for recorded signals whose unit is
@@ -136,9 +139,9 @@ namespace QualeRo.Device
                         dataGridView1.Rows[index].Height = 35;
                         tag = 1;
                     }
-                    else if (kvp.Value != null && tag == 1 && kvp.Value.signal.isRecord)
+                    else if (kvp.Value != null && tag == 1)
                     {
-                        if (kvp.Value.signal.unit != "no")
+                        if (kvp.Value.signal.unit != "no" && kvp.Value.signal.isRecord)
                             dataGridView1.Rows[index].Cells[3].Value = string.Format("{0} {1}", kvp.Value.val, kvp.Value.signal.unit);
                         else
                             dataGridView1.Rows[index].Cells[3].Value = string.Format("{0}", kvp.Value.val);

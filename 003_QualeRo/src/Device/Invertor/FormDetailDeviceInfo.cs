@@ -366,7 +366,8 @@ namespace QualeRo.Device.Invertor
 
 
 
-                // Same walk as above, for the right pair of the row.
+                // Same walk as above, for the right pair of the row. The last row of an odd count
+                // has none, and the walk then ends here, before the labels below.
                 pos++;
                 signals.TryGetValue(pos, out  aSig);
                 while (aSig == null || (aSig.signal.isRecord == false && aSig.signal.isDisplay == false))
@@ -374,8 +375,10 @@ namespace QualeRo.Device.Invertor
                     pos++;
                     signals.TryGetValue(pos, out  aSig);
                     if (pos > count)
-                        return;
+                        break;
                 }
+                if (aSig == null || (aSig.signal.isRecord == false && aSig.signal.isDisplay == false))
+                    break;
                 unit = aSig.signal.unit;
                 if (unit == "no")
                     unit = "";

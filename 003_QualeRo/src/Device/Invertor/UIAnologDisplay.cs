@@ -45,6 +45,8 @@ namespace QualeRo.Device.Invertor
             // text.
             if (Encoding.Default.GetByteCount (labAnalogInfo.Text)==15)
                 this.toolTip1.SetToolTip(labAnalogInfo, (string)labAnalogInfo.Tag);
+            else
+                this.toolTip1.SetToolTip(labAnalogInfo, null);
         }
     }
 }

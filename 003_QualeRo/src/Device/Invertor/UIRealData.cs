@@ -37,8 +37,8 @@ namespace QualeRo.Device.Invertor
         private IInvertorAdapter mAdapter;
 
         /// <summary>
-        /// Static, so every subscriber hears every update from any instance. Handlers added in the
-        /// click handlers below are never removed here.
+        /// Static, so every subscriber hears every update from any instance. The detail windows
+        /// take their handlers off when they close.
         /// </summary>
         public static event dataRefresh dataRefresh;
 
@@ -254,10 +254,12 @@ namespace QualeRo.Device.Invertor
         {
             // Draws the dotted line at y = 215, in the gap between the analog panel (which ends at
             // 171) and the digital panel (which starts at 221).
-            Graphics g = this.CreateGraphics();
-            Pen p = new Pen(Color.FromArgb(204, 204, 204), 1);
-            p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-            g.DrawLine(p, new System.Drawing.Point(175, 215), new System.Drawing.Point(770, 215));
+            using (Graphics g = this.CreateGraphics())
+            using (Pen p = new Pen(Color.FromArgb(204, 204, 204), 1))
+            {
+                p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+                g.DrawLine(p, new System.Drawing.Point(175, 215), new System.Drawing.Point(770, 215));
+            }
         }
 
         private void pictDevice_Paint(object sender, PaintEventArgs e)
@@ -277,14 +279,16 @@ namespace QualeRo.Device.Invertor
         private void labMoreAnalog_Click(object sender, EventArgs e)
         {
            FormDetailDeviceInfo dlg= FormDetailDeviceInfo.show(mInverter);
-           // Each click adds another handler, so a dialog opened repeatedly gets updateData once
-           // per subscription on every refresh.
+           // The dialog's handler is taken off before it is added, so repeated clicks leave one
+           // subscription.
+           UIRealData.dataRefresh -= new dataRefresh(dlg.updateData);
            UIRealData.dataRefresh += new dataRefresh(dlg.updateData);
         }
 
         private void labMoreDigital_Click(object sender, EventArgs e)
         {
             FormDetailStateInfo dlg = FormDetailStateInfo.show(mInverter);
+            UIRealData.dataRefresh -= new dataRefresh(dlg.updateData);
             UIRealData.dataRefresh += new dataRefresh(dlg.updateData);
         }
         private void labMoreAnalog_MouseMove(object sender, MouseEventArgs e)

@@ -44,6 +44,7 @@ namespace QualeRo.Device.Invertor.EAGF
         public void openInvertorControlPanel(Monitor.SubDevice.Invertor invertor) {
             FormEAGFInfo form = new FormEAGFInfo(invertor);
             form.ShowDialog();
+            form.Dispose();
         }
         public BaseControl getControlUIInfo() {
             return new BaseControl(false, false, false);

@@ -188,7 +188,9 @@ namespace QualeRo.Device.Invertor.EAGF
             //清空记录数据
             else if (radClearDataRecord.Checked)
             {
-                if (manag.writeSingleRegister(device.deviceData, 0x0015, (ushort)cmbParityBitVal.SelectedIndex))
+                // A clear command writes 0xFFFF to its own register, as the test and control
+                // choices do.
+                if (manag.writeSingleRegister(device.deviceData, 0x0015, 0xFFFF))
                     remingInfo(true);
                 else
                     remingInfo(false);
@@ -196,7 +198,7 @@ namespace QualeRo.Device.Invertor.EAGF
             //清空发电量数据
             else if (radClearEnergyData.Checked)
             {
-                if (manag.writeSingleRegister(device.deviceData, 0x0016, (ushort)cmbParityBitVal.SelectedIndex))
+                if (manag.writeSingleRegister(device.deviceData, 0x0016, 0xFFFF))
                     remingInfo(true);
                 else
                     remingInfo(false);

@@ -67,6 +67,7 @@ namespace QualeRo.Device.Invertor.EAKTF
         public void openInvertorControlPanel(Monitor.SubDevice.Invertor invertor) {
             FormEaktfSetParam form = new FormEaktfSetParam(invertor);
             form.ShowDialog();
+            form.Dispose();
         }
         public BaseControl getControlUIInfo() {
             return new BaseControl(true, true, true);

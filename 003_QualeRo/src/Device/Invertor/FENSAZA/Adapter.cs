@@ -53,6 +53,7 @@ namespace QualeRo.Device.Invertor.FENSAZA {
         public void openInvertorControlPanel(Monitor.SubDevice.Invertor invertor) {
             FormFensaZaSetParam form = new FormFensaZaSetParam(invertor);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>

@@ -368,9 +368,10 @@ namespace QualeRo.Device.Invertor.FENSAZA {
         }
 
         private void btnSetPowerLower_Click(object sender, EventArgs e) {
-            // Range 0 to 1100. The text box takes at most 4 digits and the key filter blocks
-            // signs, so ushort.Parse below gets a value in range.
-            if (txSetPowerLower.Text == "" || int.Parse(txSetPowerLower.Text) < 0 || int.Parse(txSetPowerLower.Text) > 1100) {
+            // Range 0 to 1100. The key filter blocks signs and letters, but pasted text passes it,
+            // so text that is no number gets the range message too.
+            int value;
+            if (!int.TryParse(txSetPowerLower.Text, out value) || value < 0 || value > 1100) {
                 MessageBox.Show(R.iString.fensaza_inputRange,
                     R.iString.common_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -381,7 +382,8 @@ namespace QualeRo.Device.Invertor.FENSAZA {
         private void btnSetGenerate_Click(object sender, EventArgs e) {
             // 999999999 fits in Int32, and the box accepts at most 9 digits, so the shift below
             // never sees a negative value.
-            if (txGenerate.Text == "" || int.Parse(txGenerate.Text) < 0 || int.Parse(txGenerate.Text) > 999999999) {
+            int total;
+            if (!int.TryParse(txGenerate.Text, out total) || total < 0 || total > 999999999) {
                 MessageBox.Show(R.iString.fensaza_inputRange099, R.iString.common_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -466,7 +468,7 @@ namespace QualeRo.Device.Invertor.FENSAZA {
             ushort[] maks = { 1, 2, 4, 8, 16, 32 };
             TextBox[] tx = { txIsland, txResCurrent, txInvertCurrent, txPvProtect, txRelays, txBackflowPrevent };
             try {
-                // Reads 0x14 = 20 holding registers from address 0. Index 0 is the language, 15
+                // Reads 0x14 = 20 holding registers from address 0. Index 0 is the language, 16
                 // the grid standard, 18 the enable mask and 19 the power derating. Any shorter
                 // reply is ignored.
                 ushort[] values = manag.readHoldingRegisters(device.deviceData, 0x00, 0x14);
@@ -492,13 +494,13 @@ namespace QualeRo.Device.Invertor.FENSAZA {
                 txPowerLower.Text = values[19].ToString();    /* 可编程电力负荷 */
  
                 // Codes 0, 1 and 2 match the order of the cbNationCode items (MAX, CQC, TUV).
-                // btnSetNationCode_Click writes the combo index directly, so the list order and
-                // these codes must stay aligned.
-                if (values[15] == 0) {
+                // btnSetNationCode_Click writes the combo index directly to register 0x10, so the
+                // list order and these codes must stay aligned.
+                if (values[16] == 0) {
                     txNationCode.Text = "MAX";
-                } else if (values[15] == 1) {
+                } else if (values[16] == 1) {
                     txNationCode.Text = "CQC";
-                } else if (values[15] == 2) {
+                } else if (values[16] == 2) {
                     txNationCode.Text = "TUV";
                 } else {
                     txNationCode.Text = "N/A";
@@ -545,9 +547,11 @@ namespace QualeRo.Device.Invertor.FENSAZA {
                 for (int j = 0; j < 2; j++) {
                     if (i % 2 == 0 && j == 0) {
                         // Codes outside 1 to 61 leave the name cell blank. The i++ then skips the
-                        // paired odd register, so that pair writes nothing into columns 2 and 3.
+                        // paired odd register, so that pair writes nothing into columns 2 and 3,
+                        // and the next pair takes the next row.
                         if (ushort.Parse(ais.val) < 1 || ushort.Parse(ais.val) > 61) {
                             dgvFaultLoad.Rows[row].Cells[col].Value = "";
+                            row++;
                             i++;
                             break;
                         }

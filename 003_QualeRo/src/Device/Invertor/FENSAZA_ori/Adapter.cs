@@ -38,6 +38,7 @@ namespace QualeRo.Device.Invertor.FENSAZA_ori {
         public void openInvertorControlPanel(Monitor.SubDevice.Invertor invertor) {
             FormFENSAZA_ISetParam form = new FormFENSAZA_ISetParam(invertor);
             form.ShowDialog();
+            form.Dispose();
         }
 
 

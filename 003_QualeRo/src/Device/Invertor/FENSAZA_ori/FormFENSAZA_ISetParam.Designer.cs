@@ -117,7 +117,7 @@ namespace QualeRo.Device.Invertor.FENSAZA_ori
             // 
             // setDateTime
             // 
-            this.setDateTime.CustomFormat = "yyyy-MM-dd hh:mm:ss";
+            this.setDateTime.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             this.setDateTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.setDateTime.Location = new System.Drawing.Point(166, 201);
             this.setDateTime.Name = "setDateTime";

@@ -59,16 +59,15 @@ namespace QualeRo.Device.Invertor.FENSAZA_ori
         private void btnTimeSet_Click(object sender, EventArgs e)
         {
             // The six values go to six consecutive registers starting at 5, in the order year,
-            // month, day, hour, minute, second. The hour is taken from Value, so it is 0 to 23
-            // even though the picker shows a 12-hour "hh" format.
+            // month, day, hour, minute, second. The hour is taken from Value, 0 to 23, as the
+            // picker's 24-hour "HH" format shows it.
             ushort[] date = { (ushort)setDateTime.Value.Year,
                               (ushort)setDateTime.Value.Month,
                               (ushort)setDateTime.Value.Day,
                               (ushort)setDateTime.Value.Hour,
                               (ushort)setDateTime.Value.Minute,
                               (ushort)setDateTime.Value.Second, };
-            // Only the clock write checks the return value. The four limit buttons report success
-            // whatever writeSingleRegister returns.
+            // The clock write and the four limit buttons each report what the write returned.
             if (manag.writeMultipleRegisters(device.deviceData, 5, date))
             {
                 MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -83,12 +82,12 @@ namespace QualeRo.Device.Invertor.FENSAZA_ori
         //设置上电压限值
         private void btnVol_H_Click(object sender, EventArgs e)
         {
-            // The empty check runs first and || short-circuits, so Parse never sees a blank box.
-            // Input is limited to digits and at most 4 characters, so Parse cannot overflow a
-            // UInt16. Text that is only spaces still passes the check and makes Parse throw.
-            if (txtVol_H.Text.Trim() == "" ||
-                UInt16.Parse(txtVol_H.Text) < 2500 ||
-                UInt16.Parse(txtVol_H.Text) > 2800)
+            // A blank box, or pasted text that is no number (paste passes the key filter), gets
+            // the range message like a value out of range.
+            UInt16 value;
+            if (!UInt16.TryParse(txtVol_H.Text, out value) ||
+                value < 2500 ||
+                value > 2800)
             {
                 MessageBox.Show(Model.R.iString.eaktf_inputValueRange + "[2500,2800]", Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -97,24 +96,29 @@ namespace QualeRo.Device.Invertor.FENSAZA_ori
             {
                 // The voltage upper limit is written to register 1, the lower to 2, and the
                 // frequency upper and lower to 3 and 4.
-                manag.writeSingleRegister(device.deviceData, 1, UInt16.Parse(txtVol_H.Text));
-                MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (manag.writeSingleRegister(device.deviceData, 1, value))
+                    MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show(Model.R.iString.fensaza_setFail, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         //设置下电压限值
         private void btnVol_L_Click(object sender, EventArgs e)
         {
-            if (txtVol_L.Text.Trim() == "" ||
-                UInt16.Parse(txtVol_L.Text) < 1700 ||
-                UInt16.Parse(txtVol_L.Text) > 1900)
+            UInt16 value;
+            if (!UInt16.TryParse(txtVol_L.Text, out value) ||
+                value < 1700 ||
+                value > 1900)
             {
                 MessageBox.Show(Model.R.iString.eaktf_inputValueRange + "[1700,1900]", Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             else
             {
-                manag.writeSingleRegister(device.deviceData, 2, UInt16.Parse(txtVol_L.Text));
-                MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (manag.writeSingleRegister(device.deviceData, 2, value))
+                    MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show(Model.R.iString.fensaza_setFail, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         //设置上频率限值
@@ -122,33 +126,39 @@ namespace QualeRo.Device.Invertor.FENSAZA_ori
         {
             // The bounds are inclusive. 5000 is valid both as the upper frequency limit and as the
             // lower one.
-            if (txtFreq_H.Text.Trim() == "" ||
-                UInt16.Parse(txtFreq_H.Text) < 5000 ||
-                UInt16.Parse(txtFreq_H.Text) > 5300)
+            UInt16 value;
+            if (!UInt16.TryParse(txtFreq_H.Text, out value) ||
+                value < 5000 ||
+                value > 5300)
             {
                 MessageBox.Show(Model.R.iString.eaktf_inputValueRange + "[5000,5300]", Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             else
             {
-                manag.writeSingleRegister(device.deviceData, 3, UInt16.Parse(txtFreq_H.Text));
-                MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (manag.writeSingleRegister(device.deviceData, 3, value))
+                    MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show(Model.R.iString.fensaza_setFail, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         //设置下频率值
         private void btnFreq_L_Click(object sender, EventArgs e)
         {
-            if (txtFreq_L.Text.Trim() == "" ||
-                UInt16.Parse(txtFreq_L.Text) < 4700 ||
-                UInt16.Parse(txtFreq_L.Text) > 5000)
+            UInt16 value;
+            if (!UInt16.TryParse(txtFreq_L.Text, out value) ||
+                value < 4700 ||
+                value > 5000)
             {
                 MessageBox.Show(Model.R.iString.eaktf_inputValueRange + "[4700,5000]", Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             else
             {
-                manag.writeSingleRegister(device.deviceData, 4, UInt16.Parse(txtFreq_L.Text));
-                MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (manag.writeSingleRegister(device.deviceData, 4, value))
+                    MessageBox.Show(Model.R.iString.fensaza_setSuccess, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show(Model.R.iString.fensaza_setFail, Model.R.iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
