@@ -75,6 +75,22 @@ namespace Tests
             Assert.Equal(7, again.getInt32("i", 0));
             Assert.Equal(0.5, again.getDouble("d", 0));
             Assert.True(again.getBoolean("b", false));
+            // a file that may only be read (here held by a reader that lets no one write) still loads
+            using (File.Open(Path.Combine(System.Windows.Forms.Application.StartupPath, "config", "coretest.xml"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal("x", QualeRo.LSFramework.Preference.PreferenceManager.getSharedPreferences("coretest").getString("s", null));
+        }
+
+        [Fact]
+        public void CsvExportKeepsCommasQuotesAndLineBreaksInOneField()
+        {
+            var dt = new System.Data.DataTable();
+            dt.Columns.Add("time");
+            dt.Columns.Add("text");
+            dt.Rows.Add("1", "Inv 2, \"east\"\nok");
+            string file = Path.GetTempFileName(), nl = Environment.NewLine;
+            typeof(QualeRo.Main.FormMain).Assembly.GetType("QualeRo.Util.ExportHelper").GetMethod("toCSV", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { dt, file });
+            Assert.Equal("time,text" + nl + "1,\"Inv 2, \"\"east\"\"\nok\"" + nl, File.ReadAllText(file));
+            File.Delete(file);
         }
     }
 }

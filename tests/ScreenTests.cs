@@ -32,6 +32,17 @@ public class ScreenTests
         return closer;
     }
 
+    [System.Runtime.InteropServices.DllImport("libc")]
+    static extern MallInfo mallinfo();
+    struct MallInfo { public int arena, ordblks, smblks, hblks, hblkhd, usmblks, fsmblks, uordblks, fordblks, keepcost; }
+
+    /// <summary>Bytes that native code such as GDI+ holds from malloc; the managed heap is not among them.</summary>
+    internal static long NativeBytes()
+    {
+        MallInfo m = mallinfo();
+        return (long)(uint)m.uordblks + (uint)m.hblkhd;
+    }
+
     static string CmdFile(string name, string xml)
     {
         string dir = Path.Combine(Application.StartupPath, "cmd", "Custom");
@@ -143,6 +154,8 @@ public class SettingsAndSlideshowTests
     {
         Tests.DaoTests.FreshDataDirectory();
         Preference.init();
+        string wallPaper = QualeRo.App.MyApp.getFileInUserData("wallpaper", "default.jpg");
+        Directory.CreateDirectory(Path.GetDirectoryName(wallPaper));
         using (FormMain main = new FormMain())
         {
             main.Show();
@@ -159,9 +172,21 @@ public class SettingsAndSlideshowTests
                 typeof(LSFullScreenImagePlayer).GetMethod("timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(player, new object[] { null, EventArgs.Empty });
                 Color next = ((Bitmap)player.BackgroundImage).GetPixel(100, 210);
                 Assert.Equal(new[] { 100, 255 }, new int[] { first.A, next.A });
+                // each picture releases the 1920x1080 wallpaper (8 MB decoded) it is drawn on
+                using (Bitmap wall = new Bitmap(1920, 1080))
+                    wall.Save(wallPaper, System.Drawing.Imaging.ImageFormat.Jpeg);
+                long before = 0;
+                for (int i = 0; i < 24; i++)
+                {
+                    if (i == 4)
+                        before = ScreenTests.NativeBytes();
+                    typeof(LSFullScreenImagePlayer).GetMethod("timer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(player, new object[] { null, EventArgs.Empty });
+                }
+                Assert.InRange(ScreenTests.NativeBytes() - before, long.MinValue, 8L << 20);
             }
             finally
             {
+                File.Delete(wallPaper);
                 player.Close();
                 main.Close();
             }

@@ -741,7 +741,7 @@ namespace QualeRo.Main
             labTotalEnergy.BackColor = labPictTotalEnergy.BackColor;
 
             labPictTotalProfit.BackColor = System.Drawing.Color.FromArgb(238, 238, 238);
-            labTotalProfit.BackColor = System.Drawing.Color.FromArgb(238, 238, 238, 238);
+            labTotalProfit.BackColor = labPictTotalProfit.BackColor;
 
             labPictTotalReduce.BackColor = System.Drawing.Color.FromArgb(238, 238, 238);
             labTotalReduce.BackColor = labPictTotalReduce.BackColor;
@@ -879,8 +879,10 @@ namespace QualeRo.Main
         {
             // Widths are measured with this control's own Graphics, so the centring in the paint
             // handler matches what is drawn.
-            Graphics g = this.CreateGraphics();
-            return g.MeasureString(str, font).Width;
+            using (Graphics g = this.CreateGraphics())
+            {
+                return g.MeasureString(str, font).Width;
+            }
         }
 
 
@@ -932,30 +934,35 @@ namespace QualeRo.Main
             
             //累计发电量(子段)
             SolidBrush solidBrush = new SolidBrush(Color.FromArgb(45, 204, 112));
+            SolidBrush unitBrush = new SolidBrush(Color.FromArgb(51, 51, 51));
             // Columns here are 170 px wide. The year value is already rounded in queryTotalElect,
             // so no format string is applied.
             g.DrawString(StationYearEnergy.ToString(), totalDataFont, solidBrush
                 , 45 + (170 - this.getStringWidth(StationYearEnergy.ToString(), totalDataFont) - this.getStringWidth(UNIT_ENERGY, UnitFont)) / 2
                 , 500);//写入本年发电量
-            g.DrawString(UNIT_ENERGY.ToString(), UnitFont, new SolidBrush(Color.FromArgb(51, 51, 51)), 41 + (170 - this.getStringWidth(StationYearEnergy.ToString(), totalDataFont) - this.getStringWidth(UNIT_POWER, UnitFont)) / 2 + this.getStringWidth(StationYearEnergy.ToString(), totalDataFont), 510);
+            g.DrawString(UNIT_ENERGY.ToString(), UnitFont, unitBrush, 41 + (170 - this.getStringWidth(StationYearEnergy.ToString(), totalDataFont) - this.getStringWidth(UNIT_POWER, UnitFont)) / 2 + this.getStringWidth(StationYearEnergy.ToString(), totalDataFont), 510);
             
             g.DrawString(StationTotalEnergy.ToString("0.##"), totalDataFont, solidBrush
                 , 252 + (170 - this.getStringWidth(StationTotalEnergy.ToString("0.##"), totalDataFont) - this.getStringWidth(UNIT_ENERGY, UnitFont)) / 2
                 , 500);//写入累计发电量
-            g.DrawString(UNIT_ENERGY.ToString(), UnitFont, new SolidBrush(Color.FromArgb(51, 51, 51)), 248 + (170 - this.getStringWidth(StationTotalEnergy.ToString("0.##"), totalDataFont) - this.getStringWidth(UNIT_POWER, UnitFont)) / 2 + this.getStringWidth(StationTotalEnergy.ToString("0.##"), totalDataFont), 510);
+            g.DrawString(UNIT_ENERGY.ToString(), UnitFont, unitBrush, 248 + (170 - this.getStringWidth(StationTotalEnergy.ToString("0.##"), totalDataFont) - this.getStringWidth(UNIT_POWER, UnitFont)) / 2 + this.getStringWidth(StationTotalEnergy.ToString("0.##"), totalDataFont), 510);
 
             g.DrawString(totalProfit.ToString(), totalDataFont, solidBrush
                 , 442 + (170 - this.getStringWidth(totalProfit.ToString(), totalDataFont) - this.getStringWidth(UNIT_ENERGY, UnitFont)) / 2
                 , 500);//写入累计收益
-            g.DrawString(UnitMoney.ToString(), UnitFont, new SolidBrush(Color.FromArgb(51, 51, 51)), 435 + (170 - this.getStringWidth(totalProfit.ToString(), totalDataFont) - this.getStringWidth(UnitMoney, UnitFont)) / 2 + this.getStringWidth(totalProfit.ToString(), totalDataFont), 510);
+            g.DrawString(UnitMoney.ToString(), UnitFont, unitBrush, 435 + (170 - this.getStringWidth(totalProfit.ToString(), totalDataFont) - this.getStringWidth(UnitMoney, UnitFont)) / 2 + this.getStringWidth(totalProfit.ToString(), totalDataFont), 510);
 
             g.DrawString(totalReduce.ToString(), totalDataFont, solidBrush
                 , 635 + (170 - this.getStringWidth(totalReduce.ToString(), totalDataFont) - this.getStringWidth(UNIT_COX_SOX, UnitFont)) / 2
                 , 500);//写入累计减排
-            g.DrawString(UNIT_COX_SOX.ToString(), UnitFont, new SolidBrush(Color.FromArgb(51, 51, 51)),
+            g.DrawString(UNIT_COX_SOX.ToString(), UnitFont, unitBrush,
                 632 + (170 - this.getStringWidth(totalReduce.ToString(), totalDataFont) - this.getStringWidth(UNIT_COX_SOX, UnitFont)) / 2 + 
                 this.getStringWidth(totalReduce.ToString(), totalDataFont), 510);
             solidBrush.Dispose();
+            unitBrush.Dispose();
+            sb.Dispose();
+            pen.Dispose();
+            penn.Dispose();
         }
 
         /// <summary>

@@ -108,7 +108,10 @@ namespace QualeRo.TV
             Graphics graph = System.Drawing.Graphics.FromImage(bitmap);
             // The source rectangle takes the top-left 1920x1080 of the wallpaper and scales it to
             // 1024x768; a smaller wallpaper covers only part of the target.
-            graph.DrawImage(getWallPaper(), new Rectangle(0, 0, 1024, 768), new Rectangle(0, 0, 1920, 1080), GraphicsUnit.Pixel);
+            using (Image wallPaper = getWallPaper())
+            {
+                graph.DrawImage(wallPaper, new Rectangle(0, 0, 1024, 768), new Rectangle(0, 0, 1920, 1080), GraphicsUnit.Pixel);
+            }
 
             SolidBrush whiteTransBrush = new SolidBrush(Color.FromArgb(100, 255, 255, 255));
             // Semi-transparent white panel (alpha 100 of 255) behind the text; the text positions
@@ -149,6 +152,9 @@ namespace QualeRo.TV
             //释放图片资源
 
             graph.Dispose();
+            whiteTransBrush.Dispose();
+            blueBrush.Dispose();
+            font.Dispose();
 
             // The bitmap is returned undisposed; the caller owns it.
             return bitmap;

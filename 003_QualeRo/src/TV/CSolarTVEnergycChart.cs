@@ -26,9 +26,12 @@ namespace QualeRo.TV
         {
             Bitmap image = null;
             image = new Bitmap(CANVAS_WIDTH, CANVAS_HEIGHT);
-            ChartControl chart = createChart(CANVAS_WIDTH, CANVAS_HEIGHT);
-            loadData(chart, statisticType);
-            chart.DrawToBitmap(image, new Rectangle(0, 0, CANVAS_WIDTH, CANVAS_HEIGHT));
+            using (ChartControl chart = createChart(CANVAS_WIDTH, CANVAS_HEIGHT))
+            using (chart.BackImage.Image)
+            {
+                loadData(chart, statisticType);
+                chart.DrawToBitmap(image, new Rectangle(0, 0, CANVAS_WIDTH, CANVAS_HEIGHT));
+            }
             return image;
         }
 

@@ -19,25 +19,29 @@ namespace QualeRo.Util
         public static void setAutoStart(String keyName, String assemblyLocation) {
             // CreateSubKey opens the Run key under the current user, creating it if absent, so no
             // administrator rights are needed.
-            RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY_REG);
-            key.SetValue(keyName, assemblyLocation, RegistryValueKind.String);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY_REG)) {
+                key.SetValue(keyName, assemblyLocation, RegistryValueKind.String);
+            }
         }
 
         /// <summary>
         /// 取消开机自启动
         /// </summary>
         public static void removeAutoStart(String keyName) {
-            RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY_REG);
-            // Passing false means a missing value is ignored instead of throwing.
-            key.DeleteValue(keyName, false);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY_REG)) {
+                // Passing false means a missing value is ignored instead of throwing.
+                key.DeleteValue(keyName, false);
+            }
         }
 
         /// <summary>
         /// 是否已设置开机自启动
         /// </summary>
         public static bool isAutoStart(String keyName, String assemblyLocation) {
-            RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY_REG);
-            object value = key.GetValue(keyName);
+            object value;
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(KEY_REG)) {
+                value = key.GetValue(keyName);
+            }
             if (value == null) {
                 return false;
             }

@@ -46,7 +46,7 @@ namespace QualeRo.Util
                     // 头部
                     for (i = 0; i < dt.Columns.Count; i++)
                     {
-                        strHeader.Append(dt.Columns[i].ColumnName);
+                        strHeader.Append(toCsvField(dt.Columns[i].ColumnName));
                         strHeader.Append(",");
                     }
                     // the last "," must be removed
@@ -59,9 +59,7 @@ namespace QualeRo.Util
                         strValue.Remove(0, strValue.Length);
                         for (i = 0; i < dt.Columns.Count; i++)
                         {
-                            // Values are written as-is; a comma inside a value splits into extra
-                            // columns.
-                            strValue.Append(row[i].ToString());
+                            strValue.Append(toCsvField(row[i].ToString()));
                             strValue.Append(",");
                         }
                         strValue.Remove(strValue.Length - 1, 1);
@@ -75,6 +73,17 @@ namespace QualeRo.Util
                 // remain.
                 MessageBox.Show(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// A value holding a comma, quote or line break is quoted, with its quotes doubled, so it
+        /// stays one field; any other value is written as-is.
+        /// </summary>
+        static string toCsvField(string value)
+        {
+            if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+                return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         private static string getSaveFileNameWithPath(string fileName)

@@ -56,9 +56,9 @@ namespace QualeRo.LSFramework.Preference {
             Dictionary<String, String> map = null;
             try {
                 if (System.IO.File.Exists(FileName)) {
-                    // Opens for reading only by mode, but the default share mode blocks other
-                    // writers while loading.
-                    using (FileStream stream = System.IO.File.Open(FileName, System.IO.FileMode.Open)) {
+                    // Opens for reading only, so a read-only file loads; other writers are blocked
+                    // while loading.
+                    using (FileStream stream = System.IO.File.OpenRead(FileName)) {
                         XmlDocument doc = new XmlDocument();
                         // Disabling the resolver stops external entities and DTDs from being
                         // fetched while loading.
@@ -69,9 +69,12 @@ namespace QualeRo.LSFramework.Preference {
                         XmlNode root = doc.LastChild;
                         map = new Dictionary<string, string>();
                         foreach (XmlNode item in root.ChildNodes) {
-                            // Add throws on a duplicate key or a missing attribute; the catch
-                            // below then discards the whole file and starts from an empty map.
-                            map.Add(item.Attributes[TAG_KEY].Value, item.Attributes[TAG_VALUE].Value);
+                            // An item without both attributes is skipped, and a repeated key keeps
+                            // its last value, so one bad item does not discard the whole file.
+                            if (item.Attributes == null || item.Attributes[TAG_KEY] == null || item.Attributes[TAG_VALUE] == null) {
+                                continue;
+                            }
+                            map[item.Attributes[TAG_KEY].Value] = item.Attributes[TAG_VALUE].Value;
                         }
                     }
                 }

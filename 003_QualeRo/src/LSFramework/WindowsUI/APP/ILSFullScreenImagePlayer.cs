@@ -45,6 +45,8 @@ namespace QualeRo.LSFramework.WindowsUI.APP
         private LSFullScreenImagePlayer()
         {
             InitializeComponent();
+            // In the container, the timer is disposed with the form.
+            components.Add(timer);
 
             timer.Tick += new EventHandler(timer_Tick);
             // 全屏显示，按任意键或点击关闭
