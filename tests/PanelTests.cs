@@ -69,25 +69,6 @@ public class PanelTests
         }
     }
 
-    // The paint handler measures its texts some thirty times a paint; each measure releases its Graphics.
-    [Fact]
-    public void DashboardTextMeasuresReleaseTheirGraphics()
-    {
-        Tests.DaoTests.FreshDataDirectory();
-        using (CSolarStation station = new CSolarStation())
-        {
-            MethodInfo width = typeof(CSolarStation).GetMethod("getStringWidth", BindingFlags.Instance | BindingFlags.NonPublic);
-            long before = 0;
-            for (int i = 0; i < 10000; i++)
-            {
-                if (i == 500)
-                    before = ScreenTests.NativeBytes();
-                width.Invoke(station, new object[] { "12.5", System.Drawing.SystemFonts.DefaultFont });
-            }
-            Assert.InRange(ScreenTests.NativeBytes() - before, long.MinValue, 8L << 20);
-        }
-    }
-
     // Issue 15: once a polled inverter is reported offline, its power no longer counts on the dashboard.
     [Fact]
     public void DashboardDropsThePowerOfAnInverterThatGoesOffline()

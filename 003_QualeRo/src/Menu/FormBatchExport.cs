@@ -292,7 +292,7 @@ namespace QualeRo.Menu
                 loop = 0;
                 for (; loop < table.Columns.Count; loop++)
                 {
-                    title.Append(csvField(table.Columns[loop].ColumnName));
+                    title.Append(QualeRo.Util.ExportHelper.toCsvField(table.Columns[loop].ColumnName));
                     title.Append(",");
                 }
                 // This drops the comma after the last header. It needs at least one column, which
@@ -314,7 +314,7 @@ namespace QualeRo.Menu
                         if (table.Columns[loop].DataType == typeof(DateTime))
                             record.Append((DateTime.Parse(row[loop].ToString())).ToString("yyyy-MM-dd HH:mm:ss"));
                         else
-                            record.Append(csvField(row[loop].ToString()));
+                            record.Append(QualeRo.Util.ExportHelper.toCsvField(row[loop].ToString()));
                         record.Append(",");
                     }
                     // This drops the comma after the last field of the row.
@@ -328,15 +328,6 @@ namespace QualeRo.Menu
             FileInfo fileInfo = new FileInfo(tmpFile);
 
             return fileInfo;
-        }
-
-        /// <summary>
-        /// A field holding a comma, a quote or a line break is quoted, its quotes doubled, so it
-        /// stays one column.
-        /// </summary>
-        private static string csvField(string value)
-        {
-            return value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>

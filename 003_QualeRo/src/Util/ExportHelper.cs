@@ -79,7 +79,7 @@ namespace QualeRo.Util
         /// A value holding a comma, quote or line break is quoted, with its quotes doubled, so it
         /// stays one field; any other value is written as-is.
         /// </summary>
-        static string toCsvField(string value)
+        internal static string toCsvField(string value)
         {
             if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
                 return value;
