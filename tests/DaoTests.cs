@@ -26,6 +26,23 @@ namespace Tests
         }
 
         /// <summary>
+        /// Loads a test's own protocol folder once, so no type that another test loads is
+        /// registered twice, and returns the monitor.
+        /// </summary>
+        internal static Monitor.MonitorManager Protocol(string name, int deviceTypeId, int protocolId, string xml)
+        {
+            Monitor.MonitorManager manager = Monitor.MonitorManager.getInstance();
+            if (manager.getDeviceType(deviceTypeId, protocolId) == null)
+            {
+                string pdir = Path.Combine(Path.GetDirectoryName(typeof(Monitor.MonitorManager).Assembly.Location), "protocol", name);
+                Directory.CreateDirectory(pdir);
+                File.WriteAllText(Path.Combine(pdir, name + ".xml"), xml);
+                manager.initProtocol(name);
+            }
+            return manager;
+        }
+
+        /// <summary>
         /// A new data directory whose db/main.db is made from the shipped main.sql.
         /// </summary>
         internal static string FreshDataDirectory()

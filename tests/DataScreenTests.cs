@@ -56,16 +56,7 @@ public class ExportAndPropertyTests
     public void BatchExportZipsTheCheckedDevicesRowsOfTheChosenDays()
     {
         string dir = Tests.DaoTests.FreshDataDirectory(), zip = Path.Combine(dir, "export.zip");
-        MonitorManager manager = MonitorManager.getInstance();
-        if (manager.getDeviceType(93, 79) == null)
-        {
-            // Its own protocol folder, so no type that another test loads is registered twice.
-            string pdir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "exporttest");
-            Directory.CreateDirectory(pdir);
-            File.WriteAllText(Path.Combine(pdir, "exporttest.xml"),
-                "<device name='ExportTest' deviceTypeId='93' protocolId='79'><function04><s address='0' parse='uint16'>Power, AC</s></function04></device>");
-            manager.initProtocol("exporttest");
-        }
+        MonitorManager manager = Tests.DaoTests.Protocol("exporttest", 93, 79, "<device name='ExportTest' deviceTypeId='93' protocolId='79'><function04><s address='0' parse='uint16'>Power, AC</s></function04></device>");
         DateTime day = DateTime.Today.AddDays(-1);
         var devices = new List<DeviceData>();
         foreach (string name in new[] { "exp-a", "exp-b", "exp-a" })

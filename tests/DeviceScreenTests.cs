@@ -28,17 +28,7 @@ public class DeviceScreenTests
     static MonitorManager Manager()
     {
         Tests.DaoTests.FreshDataDirectory();
-        MonitorManager manager = MonitorManager.getInstance();
-        if (manager.getDeviceType(91, 78) == null)
-        {
-            // Its own protocol folder, so no type that another test loads is registered twice.
-            string pdir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "devscreentest");
-            Directory.CreateDirectory(pdir);
-            File.WriteAllText(Path.Combine(pdir, "devscreentest.xml"),
-                "<device name='EditTest' deviceTypeId='91' protocolId='78'><function04><s address='0' parse='uint16'>Power</s></function04></device>");
-            manager.initProtocol("devscreentest");
-        }
-        return manager;
+        return Tests.DaoTests.Protocol("devscreentest", 91, 78, "<device name='EditTest' deviceTypeId='91' protocolId='78'><function04><s address='0' parse='uint16'>Power</s></function04></device>");
     }
 
     [Fact]

@@ -20,19 +20,11 @@ public class PanelTests
     static DeviceData StoredInverter(int port)
     {
         string dir = Tests.DaoTests.FreshDataDirectory();
-        MonitorManager manager = MonitorManager.getInstance();
-        if (manager.getDeviceType(1, 77) == null)
-        {
-            // Its own protocol folder, so no type that another test loads is registered twice.
-            string pdir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "paneltest");
-            Directory.CreateDirectory(pdir);
-            File.WriteAllText(Path.Combine(pdir, "paneltest.xml"), "<deviceType name='PanelTest' deviceTypeId='1' protocolId='77'><function04>"
+        MonitorManager manager = Tests.DaoTests.Protocol("paneltest", 1, 77, "<deviceType name='PanelTest' deviceTypeId='1' protocolId='77'><function04>"
                 + "<signal address='7' parse='uint16' factor='10' unit='kW' signalCode='outputPower' unitFactor='1000'>Power</signal>"
                 + "<signal address='8' parse='uint16' factor='10' unit='kWh' signalCode='dailyEnergy' unitFactor='1000'>Daily</signal>"
                 + "<signal address='9' parse='uint32' factor='10' unit='kWh' signalCode='totalEnergy' unitFactor='1000'>Total</signal>"
                 + "</function04></deviceType>");
-            manager.initProtocol("paneltest");
-        }
         var d = new DeviceData { name = "inv-offline", deviceTypeId = 1, protocolId = 77, fileName = "paneltest.xml", capacity = 35,
             portType = PortType.MODBUS_TCP_IP, ip = "127.0.0.1", port = port, slaveId = 1, writeDBInterval = 60,
             createDateTime = DateTime.Now, devcieInstallDateTime = DateTime.Now };
@@ -111,15 +103,8 @@ public class PanelTests
     public void TurnOnReachesThePanelsOwnInverter()
     {
         Tests.DaoTests.FreshDataDirectory();
-        MonitorManager manager = MonitorManager.getInstance();
-        if (manager.getDeviceType(1, 410) == null)
-        {
-            string pdir = Path.Combine(Path.GetDirectoryName(typeof(MonitorManager).Assembly.Location), "protocol", "turnontest");
-            Directory.CreateDirectory(pdir);
-            File.WriteAllText(Path.Combine(pdir, "turnontest.xml"), "<deviceType name='TurnOnTest' deviceTypeId='1' protocolId='410'>"
+        MonitorManager manager = Tests.DaoTests.Protocol("turnontest", 1, 410, "<deviceType name='TurnOnTest' deviceTypeId='1' protocolId='410'>"
                 + "<function04><signal address='0' parse='uint16'>Power</signal></function04><function02><signal address='0' v0='0' v1='1' init='0'>Run</signal></function02></deviceType>");
-            manager.initProtocol("turnontest");
-        }
         int port = ModbusTests.FreePort();
         var sim = new DeviceSim.Sim("tcp", port, "1 3 24603 0\n2 3 24603 0");
         sim.Start();
