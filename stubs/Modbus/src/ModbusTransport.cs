@@ -1,4 +1,4 @@
-// Stand-in for the NModbus4 library (not served here), written from the callers in 005_Monitor and 003_QualeRo.
+// Stand-in for the NModbus4 library (not served here), written from the callers in Monitor and QualeRo.
 using System;
 using System.IO;
 using System.IO.Ports;

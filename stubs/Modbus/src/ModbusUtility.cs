@@ -1,4 +1,4 @@
-// Stand-in for the NModbus4 library (not served here), written from the callers in 005_Monitor and 003_QualeRo.
+// Stand-in for the NModbus4 library (not served here), written from the callers in Monitor and QualeRo.
 // Callers only import this namespace; it holds the CRC used by the RTU framing.
 namespace Modbus.Utility
 {
