@@ -28,7 +28,7 @@ namespace Alert
 		private object lockObj = new object();
 		private Queue<AlertData> buffer = new Queue<AlertData>();
 		private Thread consumeThread = null;
-		private volatile bool existFlag = false;
+		private volatile bool exitFlag = false;
 		private ParseAlertCallback alertParseMethod;
 
 		private AlertManager()
@@ -42,7 +42,7 @@ namespace Alert
 
 		private void consume()
 		{
-			while (!existFlag)
+			while (!exitFlag)
 			{
 				AlertData alertData = null;
 				try
@@ -50,14 +50,14 @@ namespace Alert
 					// Monitor.Exit in the finally block pairs with this Enter, and it also runs
 					// when continue leaves the empty-queue path.
 					System.Threading.Monitor.Enter(lockObj);
-					if (buffer.Count == 0 && !existFlag)
+					if (buffer.Count == 0 && !exitFlag)
 					{
 						log.Info("事件队列无数据，消费者等待...");
 						System.Threading.Monitor.Wait(lockObj);
 					}
 
 					// A wake from exit, or from a producer that dropped its item because the queue
-					// was full, leaves the queue empty; the loop then rechecks existFlag.
+					// was full, leaves the queue empty; the loop then rechecks exitFlag.
 					if(buffer.Count == 0)
 						continue;
 
@@ -109,7 +109,7 @@ namespace Alert
 
 		public void producer(AlertData alertMessage)
 		{
-			if (existFlag)
+			if (exitFlag)
 				return;
 
 			// The first call starts the consumer and attaches the debug trace listener, so the
@@ -143,7 +143,7 @@ namespace Alert
 
 		public void exit()
 		{
-			existFlag = true;
+			exitFlag = true;
 			lock (lockObj)
 			{
 				System.Threading.Monitor.Pulse(lockObj);

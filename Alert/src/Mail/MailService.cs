@@ -24,7 +24,7 @@ namespace Alert.Mail
 		private object lockObj = new object();
 		private Queue<MailRecieverMessage> buffer = new Queue<MailRecieverMessage>();
 		private Thread consumeThread = null;
-		private volatile bool existFlag = false;
+		private volatile bool exitFlag = false;
 
 		private MailServerInfo mailServerInfo = null;
 		private ReaderWriterLock rwl = new ReaderWriterLock();
@@ -107,13 +107,13 @@ namespace Alert.Mail
 		{
 			while (true)
 			{
-				MailRecieverMessage alarm;
+				MailRecieverMessage mail;
 				lock (lockObj)
 				{
 					// The wait sits inside an if, not a loop, so after waking the queue can still
-					// be empty when exit pulsed; existFlag is checked before dequeuing for that
+					// be empty when exit pulsed; exitFlag is checked before dequeuing for that
 					// case.
-					if (buffer.Count == 0 && !existFlag)
+					if (buffer.Count == 0 && !exitFlag)
 					{
 						log.Info("事件队列无数据，消费者等待...");
 						System.Threading.Monitor.Wait(lockObj);
@@ -121,15 +121,15 @@ namespace Alert.Mail
 
 					// Once exit is requested the thread stops even with mail still queued; queued
 					// messages are dropped.
-					if(existFlag){
+					if(exitFlag){
 						break;
 					}
 
-					alarm = buffer.Dequeue();
+					mail = buffer.Dequeue();
 				}
 				try
 				{
-					sendMail(alarm);
+					sendMail(mail);
 				}
 				catch(Exception e)
 				{
@@ -176,7 +176,7 @@ namespace Alert.Mail
 
 		public void exit()
 		{
-			existFlag = true;
+			exitFlag = true;
 			lock (lockObj)
 			{
 				System.Threading.Monitor.Pulse(lockObj);
