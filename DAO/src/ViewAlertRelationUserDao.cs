@@ -30,7 +30,7 @@ namespace DAO
             List<ViewAlertRelationUser> result = new List<ViewAlertRelationUser>();
 
             String sql = String.Empty;
-            switch ((SolarType.AlertType)message.type)
+            switch (message.type)
             {
                 case SolarType.AlertType.DEVICE:
                     // For online and offline alerts, relations of kind all match, and relations of
