@@ -28,8 +28,7 @@ namespace Util.Sqlite
                 using (SQLiteCommand command = new SQLiteCommand(conn))
                 {
                     command.CommandText = sql;
-                    Int32 result = command.ExecuteNonQuery();
-                    return result;
+                    return command.ExecuteNonQuery();
                 }
             }
         }
