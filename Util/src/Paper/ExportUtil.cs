@@ -25,7 +25,7 @@ namespace Util.Paper
                 dialog.RestoreDirectory = true;
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    string strSavePath = dialog.FileName.ToString();
+                    string strSavePath = dialog.FileName;
                     CSV(dt, strSavePath);
                 }
             }
