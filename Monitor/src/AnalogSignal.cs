@@ -17,7 +17,7 @@ namespace Monitor
         }
 
         /// <summary>
-        /// Writes only the pending text; val changes only when flip runs. Float and Float32Ex leave
+        /// Writes only the pending text; val changes only when flip runs. modbus_ex_float and modbus_ex_double leave
         /// the pending text as it was.
         /// </summary>
         internal void decode(UInt16[] data, int offset)

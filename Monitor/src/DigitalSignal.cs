@@ -36,7 +36,7 @@ namespace Monitor
             if (signal.isReserve) return;
 
             AlertData alertMessage = new AlertData();
-            // Function code 2 (discrete inputs) gives a DEV_D alert; any other code gives DEV_UD.
+            // Function code 2 (discrete inputs) gives a SIGNAL02 alert; any other code gives SIGNAL01.
             alertMessage.type = functionCode == 2 ? AlertType.SIGNAL02 : AlertType.SIGNAL01;
             alertMessage.signalId = signal.address;
             alertMessage.dtime = DateTime.Now;
