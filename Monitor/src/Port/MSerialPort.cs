@@ -32,8 +32,8 @@ namespace Monitor.Port
             // before reopening.
             create();
             port.Open();
-            ((ModbusDevice)master).Transport.ReadTimeout = this.ReadTimeout;
-            ((ModbusDevice)master).Transport.WriteTimeout = this.WriteTimeout;
+            master.Transport.ReadTimeout = this.ReadTimeout;
+            master.Transport.WriteTimeout = this.WriteTimeout;
             base.isOpened = true;
         }
         private void create()

@@ -24,8 +24,8 @@ namespace Monitor.Port
             // reconnect.
             create();
             client.Connect(ip, port);
-            ((ModbusDevice)master).Transport.ReadTimeout = this.ReadTimeout;
-            ((ModbusDevice)master).Transport.WriteTimeout = this.WriteTimeout;
+            master.Transport.ReadTimeout = this.ReadTimeout;
+            master.Transport.WriteTimeout = this.WriteTimeout;
             base.isOpened = true;
         }
 

@@ -296,7 +296,7 @@ namespace Monitor.Protocol
                 {
                     // A 32-bit signal adds 2 registers and a 16-bit signal adds 1.
                     ushort temp = (ushort)(messageToSend.count + signals[i].length / 2);
-                    if (temp > (ushort)64)
+                    if (temp > 64)
                     {
                         messages.Add(messageToSend);
                         messageToSend = new ModbusMessage(functionCode);
