@@ -37,7 +37,7 @@ namespace Monitor
 
             AlertData alertMessage = new AlertData();
             // Function code 2 (discrete inputs) gives a SIGNAL02 alert; any other code gives SIGNAL01.
-            alertMessage.type = functionCode == 2 ? AlertType.SIGNAL02 : AlertType.SIGNAL01;
+            alertMessage.type = functionCode == MODBUS.FUNC_CODE_READ_DISCRETE_INPUTS ? AlertType.SIGNAL02 : AlertType.SIGNAL01;
             alertMessage.signalId = signal.address;
             alertMessage.dtime = DateTime.Now;
             alertMessage.value = value.ToString();

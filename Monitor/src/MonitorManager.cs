@@ -199,7 +199,7 @@ namespace Monitor
             alertMessage.signalId = 0;
             alertMessage.dtime = DateTime.Now;
             // System alert code 3 marks the start of communication; 4 marks the stop.
-            alertMessage.value = 3.ToString();
+            alertMessage.value = ((int)RSystemStrings.EventType.POLL_START).ToString();
             sendAlert(alertMessage);
 
             //开启所有的通讯端口  
@@ -220,7 +220,7 @@ namespace Monitor
             alertMessage.deviceId = 0;
             alertMessage.signalId = 0;
             alertMessage.dtime = DateTime.Now;
-            alertMessage.value = 4.ToString();
+            alertMessage.value = ((int)RSystemStrings.EventType.POLL_STOP).ToString();
             sendAlert(alertMessage);
 
             // All timers are stopped before any port is closed, so no scheduled poll fires on a

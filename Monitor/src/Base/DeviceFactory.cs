@@ -13,9 +13,9 @@ namespace Monitor.Base
             Device d = null;
             // Type 1 builds an Invertor and type 4 an Environment; every other id becomes a
             // generic SolarDevice.
-            if(device.deviceTypeId == 1)
+            if(device.deviceTypeId == (int)SolarType.EDeviceType.INVERTOR)
                 d = new Invertor(device);
-            else if(device.deviceTypeId == 4)
+            else if(device.deviceTypeId == (int)SolarType.EDeviceType.ENVIRONMENT)
                 d = new SubDevice.Environment(device);
             else
                 d = new SolarDevice(device);

@@ -153,7 +153,7 @@ namespace Monitor.Port
 
             // The timer is halted before the connection closes, so no new tick starts; closing
             // at once also ends a read that a running tick is blocked in.
-            timer.Change(-1, -1);
+            timer.Change(Timeout.Infinite, Timeout.Infinite);
             close();
             isOpened = false;
             // 保证定时器的任务已经执行完毕
@@ -173,7 +173,7 @@ namespace Monitor.Port
         /// </summary>
         internal void stopTimer()
         {
-            timer.Change(-1, -1);
+            timer.Change(Timeout.Infinite, Timeout.Infinite);
         }
         /// <summary>
         /// 向当前端口添加一个监控设备
@@ -332,7 +332,7 @@ namespace Monitor.Port
                 // 以秒为单位
                 int interval = timerInterval * 1000;
 
-                timer.Change(-1, -1);
+                timer.Change(Timeout.Infinite, Timeout.Infinite);
 
                 // The first due time is randomised to somewhere between zero and (interval - 500)
                 // ms, so ports whose period changes at the same moment do not all fire together.
@@ -458,7 +458,7 @@ namespace Monitor.Port
             UInt16[] answer;
             // Function codes 4, 3, 2 and 1 map to input registers, holding registers, discrete
             // inputs and coils. Any other code is silently not sent.
-            if (message.functionCode == 4)
+            if (message.functionCode == MODBUS.FUNC_CODE_READ_INPUT_REGISTERS)
             {
                 // The slave id is truncated to a byte, so ids above 255 wrap.
                 answer = master.ReadInputRegisters(
@@ -468,7 +468,7 @@ namespace Monitor.Port
 
                 device.decode(message, answer);
             }
-            else if (message.functionCode == 3)
+            else if (message.functionCode == MODBUS.FUNC_CODE_READ_HOLDING_REGISTERS)
             {
                 answer = master.ReadHoldingRegisters(
                     (byte)device.deviceData.slaveId,
@@ -477,7 +477,7 @@ namespace Monitor.Port
 
                 device.decode(message, answer);
             }
-            else if (message.functionCode == 2)
+            else if (message.functionCode == MODBUS.FUNC_CODE_READ_DISCRETE_INPUTS)
             {
                 bool[] baAnswer = master.ReadInputs(
                     (byte)device.deviceData.slaveId,
@@ -486,7 +486,7 @@ namespace Monitor.Port
 
                 device.decode(message, baAnswer);
             }
-            else if (message.functionCode == 1)
+            else if (message.functionCode == MODBUS.FUNC_CODE_READ_COILS)
             {
                 bool[] baAnswer = master.ReadCoils(
                     (byte)device.deviceData.slaveId,

@@ -48,7 +48,7 @@ namespace Monitor.Protocol
             if (deviceNode != null)
             {
                 deviceType.signalInputRegisters = new Dictionary<ushort, AnalogSignalType>();
-                initAnalogType(deviceType.signalInputRegisters, deviceType, 4, deviceNode);
+                initAnalogType(deviceType.signalInputRegisters, deviceType, MODBUS.FUNC_CODE_READ_INPUT_REGISTERS, deviceNode);
 
             }
 
@@ -56,21 +56,21 @@ namespace Monitor.Protocol
             if (deviceNode != null)
             {
                 deviceType.signalHoldRegisters = new Dictionary<ushort, AnalogSignalType>();
-                initAnalogType(deviceType.signalHoldRegisters, deviceType, 3, deviceNode);
+                initAnalogType(deviceType.signalHoldRegisters, deviceType, MODBUS.FUNC_CODE_READ_HOLDING_REGISTERS, deviceNode);
             }
 
             deviceNode = node.SelectSingleNode("function02");
             if (deviceNode != null)
             {
                 deviceType.signalDiscreteInputs = new Dictionary<ushort, DigitalSignalType>();
-                initDigitalType(deviceType.signalDiscreteInputs, deviceType, 2, deviceNode);
+                initDigitalType(deviceType.signalDiscreteInputs, deviceType, MODBUS.FUNC_CODE_READ_DISCRETE_INPUTS, deviceNode);
             }
 
             deviceNode = node.SelectSingleNode("function01");
             if (deviceNode != null)
             {
                 deviceType.signalCoils = new Dictionary<ushort, DigitalSignalType>();
-                initDigitalType(deviceType.signalCoils, deviceType, 1, deviceNode);
+                initDigitalType(deviceType.signalCoils, deviceType, MODBUS.FUNC_CODE_READ_COILS, deviceNode);
             }
 
             //生成相应的Message，分配给不同的COM/IP端口
@@ -240,13 +240,13 @@ namespace Monitor.Protocol
             if (deviceType.signalInputRegisters != null)
             {
                 analogSignalList = new List<AnalogSignalType>(deviceType.signalInputRegisters.Values);
-                initAnalogMessage(4, analogSignalList, deviceType.messageList);
+                initAnalogMessage(MODBUS.FUNC_CODE_READ_INPUT_REGISTERS, analogSignalList, deviceType.messageList);
             }
 
             if (deviceType.signalHoldRegisters != null)
             {
                 analogSignalList = new List<AnalogSignalType>(deviceType.signalHoldRegisters.Values);
-                initAnalogMessage(3, analogSignalList, deviceType.messageList);
+                initAnalogMessage(MODBUS.FUNC_CODE_READ_HOLDING_REGISTERS, analogSignalList, deviceType.messageList);
             }
 
             List<DigitalSignalType> digitalSignalList;
@@ -254,13 +254,13 @@ namespace Monitor.Protocol
             if (deviceType.signalDiscreteInputs != null)
             {
                 digitalSignalList = new List<DigitalSignalType>(deviceType.signalDiscreteInputs.Values);
-                initDigitalMessage(2, digitalSignalList, deviceType.messageList);
+                initDigitalMessage(MODBUS.FUNC_CODE_READ_DISCRETE_INPUTS, digitalSignalList, deviceType.messageList);
             }
 
             if (deviceType.signalCoils != null)
             {
                 digitalSignalList = new List<DigitalSignalType>(deviceType.signalCoils.Values);
-                initDigitalMessage(1, digitalSignalList, deviceType.messageList);
+                initDigitalMessage(MODBUS.FUNC_CODE_READ_COILS, digitalSignalList, deviceType.messageList);
             }
         }
         /// <summary>
