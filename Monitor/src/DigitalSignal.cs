@@ -27,8 +27,7 @@ namespace Monitor
         /// </summary>
         internal void decode(bool data)
         {
-            int value = data ? 1 : 0;
-            val_temp = value;
+            val_temp = data ? 1 : 0;
         }
 
         private void triggleAlert(int value)

@@ -599,9 +599,7 @@ namespace Monitor.Port
                 if (!isOpened)
                     open();
 
-                UInt16[] resValue =  master.ReadHoldingRegisters(slaveAddress, startAddress, numberOfPoints);
-
-                return resValue;
+                return master.ReadHoldingRegisters(slaveAddress, startAddress, numberOfPoints);
             }
             catch (Exception ex)
             {

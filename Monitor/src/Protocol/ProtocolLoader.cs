@@ -375,14 +375,12 @@ namespace Monitor.Protocol
 
         private static int compareAnalog(AnalogSignalType x, AnalogSignalType y)
         {
-            int result = x.address.CompareTo(y.address);
-            return result;
+            return x.address.CompareTo(y.address);
         }
 
         private static int compareDigital(DigitalSignalType x, DigitalSignalType y)
         {
-            int result = x.address.CompareTo(y.address);
-            return result;
+            return x.address.CompareTo(y.address);
         }
 
         #region Xml attribute get value
