@@ -112,9 +112,7 @@ namespace Monitor
             if (deviceType.signalInputRegisters == null && deviceType.signalHoldRegisters == null && deviceType.signalDiscreteInputs == null && deviceType.signalCoils == null)
                 throw new Exception("无法初始化设备，该设备没有任何信号数据");
             //初始化设备的信号
-            AnalogSignalType analogSignalInfo;
             AnalogSignal analogSignal;
-            DigitalSignalType digitalSignalInfo;
             DigitalSignal digitalSignal;
             //模拟量输入类别
             if (deviceType.signalInputRegisters != null)
@@ -122,9 +120,8 @@ namespace Monitor
                 // Signals are keyed by Modbus address. A duplicate address in the protocol
                 // definition makes Add throw and aborts construction.
                 signalInputRegisters = new Dictionary<ushort, AnalogSignal>();
-                foreach (AnalogSignalType value in deviceType.signalInputRegisters.Values)
+                foreach (AnalogSignalType analogSignalInfo in deviceType.signalInputRegisters.Values)
                 {
-                    analogSignalInfo = value;
                     analogSignal = new AnalogSignal(MODBUS.FUNC_CODE_READ_INPUT_REGISTERS, analogSignalInfo);
                     signalInputRegisters.Add(analogSignalInfo.address, analogSignal);
                 }
@@ -133,9 +130,8 @@ namespace Monitor
             if (deviceType.signalHoldRegisters != null)
             {
                 signalHoldRegisters = new Dictionary<ushort, AnalogSignal>();
-                foreach (AnalogSignalType value in deviceType.signalHoldRegisters.Values)
+                foreach (AnalogSignalType analogSignalInfo in deviceType.signalHoldRegisters.Values)
                 {
-                    analogSignalInfo = value;
                     analogSignal = new AnalogSignal(MODBUS.FUNC_CODE_READ_HOLDING_REGISTERS, analogSignalInfo);
                     signalHoldRegisters.Add(analogSignalInfo.address, analogSignal);
                 }
@@ -144,9 +140,8 @@ namespace Monitor
             if (deviceType.signalDiscreteInputs != null)
             {
                 signalDiscreteInputs = new Dictionary<ushort, DigitalSignal>();
-                foreach (DigitalSignalType value in deviceType.signalDiscreteInputs.Values)
+                foreach (DigitalSignalType digitalSignalInfo in deviceType.signalDiscreteInputs.Values)
                 {
-                    digitalSignalInfo = value;
                     digitalSignal = new DigitalSignal(MODBUS.FUNC_CODE_READ_DISCRETE_INPUTS, digitalSignalInfo);
                     // Digital signals can raise their own alerts. They are routed through
                     // alertRevieve so each alert is stamped with this device's id.
@@ -158,9 +153,8 @@ namespace Monitor
             if (deviceType.signalCoils != null)
             {
                 signalCoils = new Dictionary<ushort, DigitalSignal>();
-                foreach (DigitalSignalType value in deviceType.signalCoils.Values)
+                foreach (DigitalSignalType digitalSignalInfo in deviceType.signalCoils.Values)
                 {
-                    digitalSignalInfo = value;
                     digitalSignal = new DigitalSignal(MODBUS.FUNC_CODE_READ_COILS, digitalSignalInfo);
                     digitalSignal.registerAlertReciever(alertRevieve);
                     signalCoils.Add(digitalSignalInfo.address, digitalSignal);
@@ -521,12 +515,10 @@ namespace Monitor
                 if (lastSaveTime > updateTime) return;
                 List<string> columns = new List<string>();
                 List<string> values = new List<string>();
-                AnalogSignal analogSignal;
                 if (signalInputRegisters != null)
                 {
-                    foreach (var item in signalInputRegisters.Values)
+                    foreach (var analogSignal in signalInputRegisters.Values)
                     {
-                        analogSignal = item;
                         if (!analogSignal.signal.isRecord)
                             continue;
                         // Column names encode the function code and the address, "sid_04_" for
@@ -542,9 +534,8 @@ namespace Monitor
                 }
                 if (signalHoldRegisters != null)
                 {
-                    foreach (var item in signalHoldRegisters.Values)
+                    foreach (var analogSignal in signalHoldRegisters.Values)
                     {
-                        analogSignal = item;
                         if (!analogSignal.signal.isRecord)
                             continue;
                         columns.Add("sid_03_" + analogSignal.signal.address);

@@ -162,13 +162,11 @@ namespace Monitor.SubDevice
             // inside the base constructor, before the Invertor constructor body.
             base.init();
             string prefix;
-            AnalogSignal analogSignal;
             if (base.signalHoldRegisters != null)
             {
                 prefix = "sid_03_";
-                foreach (AnalogSignal item in base.signalHoldRegisters.Values)
+                foreach (AnalogSignal analogSignal in base.signalHoldRegisters.Values)
                 {
-                    analogSignal = item;
                     if (analogSignal.signal.signalCode == "totalEnergy")
                     {
                         this.TotalEnergySignalInfo = analogSignal.signal;
@@ -186,9 +184,8 @@ namespace Monitor.SubDevice
             if (base.signalInputRegisters != null)
             {
                 prefix = "sid_04_";
-                foreach (AnalogSignal item in base.signalInputRegisters.Values)
+                foreach (AnalogSignal analogSignal in base.signalInputRegisters.Values)
                 {
-                    analogSignal = item;
                     if (analogSignal.signal.signalCode == "totalEnergy")
                     {
                         this.TotalEnergySignalInfo = analogSignal.signal;
