@@ -93,11 +93,11 @@ namespace Monitor
             try
             {
                 string[] theBegin = begin.Split(':');
-                string[] theEray = end.Split(':');
+                string[] theEnd = end.Split(':');
                 int hourOfDayBegin = int.Parse(theBegin[0]);
                 int minuteBegin = int.Parse(theBegin[1]);
-                int hourOfDayEnd = int.Parse(theEray[0]);
-                int minuteEnd = int.Parse(theEray[1]);
+                int hourOfDayEnd = int.Parse(theEnd[0]);
+                int minuteEnd = int.Parse(theEnd[1]);
 
                 DateTime dayHourBegin = new DateTime(2000, 1, 1, hourOfDayBegin, minuteBegin, 0);
                 DateTime dayHourEnd = new DateTime(2000, 1, 1, hourOfDayEnd, minuteEnd, 0);
