@@ -27,8 +27,7 @@ namespace Monitor
         /// </summary>
         internal void decode(bool data)
         {
-            int value = data ? 1 : 0;
-            val_temp = value;
+            val_temp = data ? 1 : 0;
         }
 
         private void triggleAlert(int value)
@@ -36,8 +35,8 @@ namespace Monitor
             if (signal.isReserve) return;
 
             AlertData alertMessage = new AlertData();
-            // Function code 2 (discrete inputs) gives a DEV_D alert; any other code gives DEV_UD.
-            alertMessage.type = functionCode == 2 ? AlertType.SIGNAL02 : AlertType.SIGNAL01;
+            // Function code 2 (discrete inputs) gives a SIGNAL02 alert; any other code gives SIGNAL01.
+            alertMessage.type = functionCode == MODBUS.FUNC_CODE_READ_DISCRETE_INPUTS ? AlertType.SIGNAL02 : AlertType.SIGNAL01;
             alertMessage.signalId = signal.address;
             alertMessage.dtime = DateTime.Now;
             alertMessage.value = value.ToString();
