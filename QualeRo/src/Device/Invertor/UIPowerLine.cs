@@ -116,8 +116,7 @@ namespace QualeRo.Device.Invertor
                 {
                     // A missing reading becomes an empty point, which leaves a gap in the curve
                     // instead of a drop to zero.
-                    var aaa = new SeriesPoint(cDateTime, new double[1]) { IsEmpty = true };
-                    this.chartControl2.Series[0].Points.Add(aaa);
+                    this.chartControl2.Series[0].Points.Add(new SeriesPoint(cDateTime, new double[1]) { IsEmpty = true });
                 }
                 cDateTime = cDateTime.AddMinutes(5);
             }
@@ -238,8 +237,7 @@ namespace QualeRo.Device.Invertor
                     }
                     else
                     {
-                        var aaa = new SeriesPoint(i + 1, new double[1]) { IsEmpty = true };
-                        ponts[i] = aaa;
+                        ponts[i] = new SeriesPoint(i + 1, new double[1]) { IsEmpty = true };
                     }
                 }
 
@@ -277,8 +275,7 @@ namespace QualeRo.Device.Invertor
                     }
                     else
                     {
-                        var aaa = new SeriesPoint(i + 1, new double[1]) { IsEmpty = true };
-                        ponts[i] = aaa;
+                        ponts[i] = new SeriesPoint(i + 1, new double[1]) { IsEmpty = true };
                     }
                 }
                 drawBar(ponts, 1, 1, 12);
@@ -318,8 +315,7 @@ namespace QualeRo.Device.Invertor
                     }
                     else
                     {
-                        var aaa = new SeriesPoint(FirstYear + i, new double[1]) { IsEmpty = true };
-                        ponts[i] = aaa;
+                        ponts[i] = new SeriesPoint(FirstYear + i, new double[1]) { IsEmpty = true };
                     }
                 }
 
