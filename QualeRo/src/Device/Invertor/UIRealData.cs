@@ -95,10 +95,10 @@ namespace QualeRo.Device.Invertor
             Dictionary<ushort, AnalogSignal> analogSignalDic = mInverter.signalInputRegisters;
             Dictionary<ushort, DigitalSignal> digitalSignalDic = mInverter.signalDiscreteInputs;
 
-            int runter1 = 0;
-            int runter2 = 0;
-            int runter3 = 0;
-            int runter4 = 0;
+            int analogRow = 0;
+            int analogColumn = 0;
+            int digitalRow = 0;
+            int digitalColumn = 0;
             // Lays out up to 12 analog tiles on a 3 x 4 grid, with columns 206 px apart and rows
             // 45 px apart. For example, the fifth shown signal has column 1 and row 1, so it goes
             // at (206, 45).
@@ -114,27 +114,27 @@ namespace QualeRo.Device.Invertor
                 paneAnalog.Controls.Add(analog);
                 analogList.Add(analog);
                 //(0,0) (160 column union,45 row union)
-                if (runter1 == 0 && 0 == runter2)
+                if (analogRow == 0 && 0 == analogColumn)
                     analog.Location = new System.Drawing.Point(0, 0);
                 else
-                    if (runter1 == 0 && 0 != runter2)
-                        analog.Location = new System.Drawing.Point(runter2 * 160 + runter2 * 46, 0);
+                    if (analogRow == 0 && 0 != analogColumn)
+                        analog.Location = new System.Drawing.Point(analogColumn * 160 + analogColumn * 46, 0);
                     else
-                        if (runter1 != 0 && 0 == runter2)
-                            analog.Location = new System.Drawing.Point(0, runter1 * 45);
+                        if (analogRow != 0 && 0 == analogColumn)
+                            analog.Location = new System.Drawing.Point(0, analogRow * 45);
                         else
-                            analog.Location = new System.Drawing.Point(runter2 * 160 + runter2 * 46, runter1 * 45);
+                            analog.Location = new System.Drawing.Point(analogColumn * 160 + analogColumn * 46, analogRow * 45);
 
                 //行的移动
-                if (3 == ++runter2)
+                if (3 == ++analogColumn)
                 {
                     // After the twelfth tile the fourth row is full, and any remaining signals are
                     // dropped.
-                    if (4 == ++runter1)
+                    if (4 == ++analogRow)
                     {
                         break;
                     }
-                    runter2 = 0;
+                    analogColumn = 0;
 
                 }
             }
@@ -149,16 +149,16 @@ namespace QualeRo.Device.Invertor
                 digital.setLabeInfo(item.Value.signal.name, Properties.Resources.ok);
                 panDigital.Controls.Add(digital);
                 digitalList.Add(digital);
-                digital.Location = new System.Drawing.Point(runter4 * 160 + runter4 * 46, runter3 * 35);
+                digital.Location = new System.Drawing.Point(digitalColumn * 160 + digitalColumn * 46, digitalRow * 35);
                 //行的移动
-                if (3 == ++runter4)
+                if (3 == ++digitalColumn)
                 {
                     // Stops after the second row, which gives 6 tiles.
-                    if (2 == ++runter3)
+                    if (2 == ++digitalRow)
                     {
                         break;
                     }
-                    runter4 = 0;
+                    digitalColumn = 0;
                 }
             }
         }
@@ -166,14 +166,14 @@ namespace QualeRo.Device.Invertor
         //定时刷新控件显示的数据
         public void updateAnalogAndDigit(Monitor.Device device)
         {
-            int runter = 0;
-            int runter1 = 0;
+            int analogIndex = 0;
+            int digitalIndex = 0;
             Dictionary<ushort, AnalogSignal> analogSignalDic = device.signalInputRegisters;
             Dictionary<ushort, DigitalSignal> digitalSignalDic = device.signalDiscreteInputs;
             List<DigitalSignal> alarmInfoList = new List<DigitalSignal>();
 
             // Walks the signals in the same order and with the same filter as showAnalogAndDigit,
-            // so runter maps each signal back to its tile.
+            // so analogIndex maps each signal back to its tile.
             foreach (KeyValuePair<ushort, AnalogSignal> item in analogSignalDic)
             {
             	if(!item.Value.signal.isDisplay && !item.Value.signal.isRecord){
@@ -185,19 +185,19 @@ namespace QualeRo.Device.Invertor
             	  // a value with a unit shows 0 plus the unit, and a bare value shows empty.
             	  if(item.Value.signal.unit == "no")
             	  {
-            	  	analogList[runter].setLabelInfo(item.Value.signal.name, item.Value.val);
+            	  	analogList[analogIndex].setLabelInfo(item.Value.signal.name, item.Value.val);
             	  }else{
-            	  	analogList[runter].setLabelInfo(item.Value.signal.name, item.Value.val + item.Value.signal.unit);
+            	  	analogList[analogIndex].setLabelInfo(item.Value.signal.name, item.Value.val + item.Value.signal.unit);
             	  }
             	}else{
             	  if(item.Value.signal.unit == "no")
             	  {
-            	  	analogList[runter].setLabelInfo(item.Value.signal.name, string.Empty);
+            	  	analogList[analogIndex].setLabelInfo(item.Value.signal.name, string.Empty);
             	  }else{
-            	  	analogList[runter].setLabelInfo(item.Value.signal.name, 0 + item.Value.signal.unit);
+            	  	analogList[analogIndex].setLabelInfo(item.Value.signal.name, 0 + item.Value.signal.unit);
             	  }
             	}
-                if (12 == ++runter)
+                if (12 == ++analogIndex)
                 {
                     break;
                 }
@@ -212,10 +212,10 @@ namespace QualeRo.Device.Invertor
                 if (1 == item.Value.val)
                 {
                     if (device.connectState == Model.SolarType.EDeviceConnectState.CONNECT_SUCCESS)
-                        digitalList[runter1].setLabeInfo(item.Value.signal.name, Properties.Resources.fault);
+                        digitalList[digitalIndex].setLabeInfo(item.Value.signal.name, Properties.Resources.fault);
                     else
-                        digitalList[runter1].setLabeInfo(item.Value.signal.name, Properties.Resources.ok);
-                    if (6 == ++runter1)
+                        digitalList[digitalIndex].setLabeInfo(item.Value.signal.name, Properties.Resources.ok);
+                    if (6 == ++digitalIndex)
                     {
                         break;
                     }
@@ -225,7 +225,7 @@ namespace QualeRo.Device.Invertor
             // value is neither 0 nor 1 gets no tile in either pass.
             foreach (KeyValuePair<ushort, DigitalSignal> item in digitalSignalDic)
             {
-                if (6 == runter1)
+                if (6 == digitalIndex)
                 {
                     break;
                 }
@@ -235,8 +235,8 @@ namespace QualeRo.Device.Invertor
                 if (0 == item.Value.val)
                 {
                     //正常
-                    digitalList[runter1].setLabeInfo(item.Value.signal.name, Properties.Resources.ok);
-                    if (6 == ++runter1)
+                    digitalList[digitalIndex].setLabeInfo(item.Value.signal.name, Properties.Resources.ok);
+                    if (6 == ++digitalIndex)
                     {
                         break;
                     }
