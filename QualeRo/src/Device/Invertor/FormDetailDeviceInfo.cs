@@ -170,7 +170,7 @@ namespace QualeRo.Device.Invertor
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "设备详细信息";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormDetailDeviceInfo_FormClosing);
-            this.Load += new System.EventHandler(this.FormFensazaDetailInfo_Load);
+            this.Load += new System.EventHandler(this.FormDetailDeviceInfo_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -202,7 +202,7 @@ namespace QualeRo.Device.Invertor
         #endregion
 
         //加载，初始化界面
-        private void FormFensazaDetailInfo_Load(object sender, EventArgs e)
+        private void FormDetailDeviceInfo_Load(object sender, EventArgs e)
         {
             // Columns are added here on Load, before displayInfo clones their cell templates into
             // new rows.

@@ -654,14 +654,14 @@ namespace QualeRo.Device.Invertor.FENSAZA {
 
         private void setTime() {
 
-            time.Elapsed += new ElapsedEventHandler(Method);
+            time.Elapsed += new ElapsedEventHandler(time_Elapsed);
             time.Interval = 500;//执行间隔时间,单位为毫秒  
             // One-shot timer, so upData runs once, 500 ms after load. It does not poll repeatedly.
             time.AutoReset = false;//设置是执行一次（false）还是一直执行(true)  
             time.Enabled = true;//是否执行System.Timers.Timer.Elapsed事件  
         }
 
-        private void Method(object sender, ElapsedEventArgs e) {
+        private void time_Elapsed(object sender, ElapsedEventArgs e) {
 
             // Elapsed fires on a thread-pool thread, so control updates are marshalled to the UI
             // thread with Invoke.
