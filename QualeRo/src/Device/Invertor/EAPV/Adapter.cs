@@ -48,7 +48,7 @@ namespace QualeRo.Device.Invertor.EAPV
             // The on and off commands share register 24603 and differ only in the value written,
             // 0x55 here and 0xAA in closeInvertor. The message box reports the boolean returned by
             // the write.
-            if (monitorManag.writeSingleRegister(invertor.deviceData, (ushort)24603, (ushort)0x55))
+            if (monitorManag.writeSingleRegister(invertor.deviceData, 24603, 0x55))
                 MessageBox.Show(iString.fensaza_setSuccess, iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
                 MessageBox.Show(iString.fensaza_setFail, iString.common_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -57,7 +57,7 @@ namespace QualeRo.Device.Invertor.EAPV
         public void closeInvertor(Monitor.SubDevice.Invertor invertor)
         {
             MonitorManager monitorManag = MonitorManager.getInstance();
-            if (monitorManag.writeSingleRegister(invertor.deviceData, (ushort)24603, (ushort)0xAA))
+            if (monitorManag.writeSingleRegister(invertor.deviceData, 24603, 0xAA))
                 MessageBox.Show(iString.fensaza_setSuccess, iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
                 MessageBox.Show(iString.fensaza_setFail, iString.common_error, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -73,8 +73,7 @@ namespace QualeRo.Device.Invertor.EAPV
         public UIInvertor.BaseControl getControlUIInfo()
         {
             // The three flags go to BaseControl unchanged; this method adds no meaning to them.
-            BaseControl ctrlInfo = new BaseControl(true, true, false);
-            return ctrlInfo;
+            return new BaseControl(true, true, false);
         }
     }
 }
