@@ -824,8 +824,7 @@ namespace QualeRo.Main
                     capacity += d.deviceData.capacity;
                     power += invertor.power;
                     // Online inverters report live counters. For others the energy comes from
-                    // stored records. The 1000 passed to DataDao is its own parameter and is kept
-                    // as is.
+                    // stored records.
                     if (invertor.connectState == EDeviceConnectState.CONNECT_SUCCESS)
                     {
                         totalEnergy += invertor.totalEnergy;///总efi
