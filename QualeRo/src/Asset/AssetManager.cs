@@ -37,24 +37,24 @@ namespace QualeRo.Asset
 
 
 		/// <summary>
-		/// Looks in direction/&lt;installed OS UI culture&gt;/fileName, then in direction/fileName.
+		/// Looks in fold/&lt;installed OS UI culture&gt;/fileName, then in fold/fileName.
 		/// Throws FileNotFoundException when neither exists. This uses the OS culture, not the
 		/// saved language.
 		/// </summary>
-		public static string getFilePath(string direction, string fileName)
+		public static string getFilePath(string fold, string fileName)
 		{
 			string lang = CultureInfo.InstalledUICulture.Name;
 
 			string defaultPath = string.Format("{0}{1}{2}{1}{3}",
 												Application.StartupPath,
 												Path.DirectorySeparatorChar,
-												direction,
+												fold,
 												fileName);
 
 			string paramLangPath =  string.Format("{0}{1}{2}{1}{3}{1}{4}",
 												Application.StartupPath,
 												Path.DirectorySeparatorChar,
-												direction,
+												fold,
 												lang,
 												fileName);
             if (File.Exists(paramLangPath))

@@ -25,8 +25,8 @@ namespace QualeRo.Parse
 					deviceName=device.deviceData.name;
 					DigitalSignal signal;
 					// A missing signal shows "N/A" in place of its name.
-					bool isTrue = device.signalDiscreteInputs.TryGetValue((ushort)item.signalId,out signal);
-					if(isTrue){
+					bool found = device.signalDiscreteInputs.TryGetValue((ushort)item.signalId,out signal);
+					if(found){
 						str= string.Format("{0}->{1}->{2}",deviceName,signal.signal.name,item.message);
 					}else {
                         str = string.Format("{0}->{1}->{2}", deviceName, "N/A", item.message);
