@@ -63,12 +63,11 @@ namespace QualeRo.App
         /// "data" and "a.xml" give &lt;startup&gt;\data\a.xml.
         /// </summary>
         public static string getFileInUserData(string fold, string fileName) {
-            string inUserData = string.Format("{0}{1}{2}{1}{3}",
+            return string.Format("{0}{1}{2}{1}{3}",
                                         Application.StartupPath,
                                         Path.DirectorySeparatorChar,
                                         fold,
                                         fileName);
-            return inUserData;
         }
 	}
 }

@@ -151,15 +151,13 @@ namespace QualeRo.Asset
                 BindingFlags.Public);
 			
 			string val;
-			FieldInfo fi;
 			string name;
 			foreach (FieldInfo field in fields) {
-				fi=field;
-				name=fi.Name;
+				name=field.Name;
 				// Fields with no entry keep their current text, so a partial language file leaves
 				// the earlier strings in place. The target is ignored for static fields.
 				if(resources.TryGetValue(name,out val)){//查找的静态名字 name 并赋值
-					fi.SetValue(staticString,val);
+					field.SetValue(staticString,val);
 				}else {//输出不存在的字符，用来清理语言包
 					if (debug) {
 						dList.Add(name);

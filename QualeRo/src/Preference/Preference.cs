@@ -169,8 +169,7 @@ namespace QualeRo.Preference
         /// </summary>
         private static String getPath() {
 
-            String filepath=Application.StartupPath+"\\"+PATH;
-            return filepath;
+            return Application.StartupPath+"\\"+PATH;
         }
 
 

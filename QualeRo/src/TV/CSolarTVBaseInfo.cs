@@ -43,8 +43,7 @@ namespace QualeRo.TV
             // Data must be refreshed before drawing, because createImage reads only the static
             // vals array.
             refreshData();
-            Image image = createImage();
-            return image;
+            return createImage();
         }
 
         /// <summary>

@@ -24,8 +24,7 @@ namespace QualeRo.TV
         /// </summary>
         public static Image getEnergyChartImage(ESolarStatisticType statisticType)
         {
-            Bitmap image = null;
-            image = new Bitmap(CANVAS_WIDTH, CANVAS_HEIGHT);
+            Bitmap image = new Bitmap(CANVAS_WIDTH, CANVAS_HEIGHT);
             using (ChartControl chart = createChart(CANVAS_WIDTH, CANVAS_HEIGHT))
             using (chart.BackImage.Image)
             {

@@ -21,8 +21,7 @@ namespace QualeRo.LSFramework.Preference
         /// </summary>
         private static string getPath(String fileName)
         {
-            String path = Application.StartupPath + "\\" + PATH + "\\" + fileName + ".xml";
-            return path;
+            return Application.StartupPath + "\\" + PATH + "\\" + fileName + ".xml";
         }
 
 
