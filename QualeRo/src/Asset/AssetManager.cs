@@ -37,24 +37,24 @@ namespace QualeRo.Asset
 
 
 		/// <summary>
-		/// Looks in direction/&lt;installed OS UI culture&gt;/fileName, then in direction/fileName.
+		/// Looks in fold/&lt;installed OS UI culture&gt;/fileName, then in fold/fileName.
 		/// Throws FileNotFoundException when neither exists. This uses the OS culture, not the
 		/// saved language.
 		/// </summary>
-		public static string getFilePath(string direction, string fileName)
+		public static string getFilePath(string fold, string fileName)
 		{
 			string lang = CultureInfo.InstalledUICulture.Name;
 
 			string defaultPath = string.Format("{0}{1}{2}{1}{3}",
 												Application.StartupPath,
 												Path.DirectorySeparatorChar,
-												direction,
+												fold,
 												fileName);
 
 			string paramLangPath =  string.Format("{0}{1}{2}{1}{3}{1}{4}",
 												Application.StartupPath,
 												Path.DirectorySeparatorChar,
-												direction,
+												fold,
 												lang,
 												fileName);
             if (File.Exists(paramLangPath))
@@ -151,15 +151,13 @@ namespace QualeRo.Asset
                 BindingFlags.Public);
 			
 			string val;
-			FieldInfo fi;
 			string name;
 			foreach (FieldInfo field in fields) {
-				fi=field;
-				name=fi.Name;
+				name=field.Name;
 				// Fields with no entry keep their current text, so a partial language file leaves
 				// the earlier strings in place. The target is ignored for static fields.
 				if(resources.TryGetValue(name,out val)){//查找的静态名字 name 并赋值
-					fi.SetValue(staticString,val);
+					field.SetValue(staticString,val);
 				}else {//输出不存在的字符，用来清理语言包
 					if (debug) {
 						dList.Add(name);
