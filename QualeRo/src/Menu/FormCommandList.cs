@@ -46,11 +46,11 @@ namespace QualeRo.Menu
         /// <summary>
         /// 读一个命令组文件：&lt;cmd desc=".."&gt;&lt;item fc="6" address=".." value=".."&gt;名称&lt;/item&gt;&lt;/cmd&gt;，组名取文件名。
         /// </summary>
-        private static aaa load(string file)
+        private static CommandTeam load(string file)
         {
             XmlDocument dom = new XmlDocument();
             dom.Load(file);
-            aaa team = new aaa();
+            CommandTeam team = new CommandTeam();
             team.name = Path.GetFileNameWithoutExtension(file);
             team.desc = dom.DocumentElement.GetAttribute("desc");
             foreach (XmlElement item in dom.DocumentElement.SelectNodes("item"))
@@ -66,7 +66,7 @@ namespace QualeRo.Menu
         private void lbTeams_SelectedIndexChanged(object sender, EventArgs e)
         {
             lbCommands.Items.Clear();
-            aaa team = lbTeams.SelectedItem as aaa;
+            CommandTeam team = lbTeams.SelectedItem as CommandTeam;
             if (team == null) return;
             foreach (ModbusF06Message m in team.cmdList)
                 lbCommands.Items.Add(m);
@@ -74,7 +74,7 @@ namespace QualeRo.Menu
 
         private void btOK_Click(object sender, EventArgs e)
         {
-            aaa team = lbTeams.SelectedItem as aaa;
+            CommandTeam team = lbTeams.SelectedItem as CommandTeam;
             if (team == null)
             {
                 MessageBox.Show(iString.FormBatchControl_one_item_required, iString.common_reminder, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -6,7 +6,7 @@ namespace QualeRo.Menu
     /// ToString returns name, so list controls display each entry by its name. cmdList starts
     /// empty, never null.
     /// </summary>
-    class aaa
+    class CommandTeam
     {
         public string name;
         public string desc { get; set; }
