@@ -199,8 +199,7 @@ namespace QualeRo.Menu
                 panelDetail.Location = new System.Drawing.Point(15, 258);
                 btOK.Location = new System.Drawing.Point(169, 305);
                 btCancel.Location = new System.Drawing.Point(253,305);
-                Size size1 = new System.Drawing.Size(342, 370);
-                this.Size = size1;
+                this.Size = new System.Drawing.Size(342, 370);
                 if (upDevice.deviceData.portType == SolarType.PortType.MODBUS_TCP_IP)
                 {
                     radTCP.Checked = true;
@@ -219,8 +218,7 @@ namespace QualeRo.Menu
                 panelDetail.Location = new System.Drawing.Point(15, 348);
                 btOK.Location = new System.Drawing.Point(169,355);
                 btCancel.Location = new System.Drawing.Point(253, 355);
-                Size size2 = new System.Drawing.Size(342, 420);
-                this.Size = size2;
+                this.Size = new System.Drawing.Size(342, 420);
                 radSerial.Checked = true;
             }
            
@@ -393,8 +391,7 @@ namespace QualeRo.Menu
                     panelDetail.Location = new System.Drawing.Point(15, 258);
                     btOK.Location = new System.Drawing.Point(169, 302);
                     btCancel.Location = new System.Drawing.Point(253, 302);
-                    Size size3 = new System.Drawing.Size(342, 370);
-                    this.Size = size3;
+                    this.Size = new System.Drawing.Size(342, 370);
                 }
                 else
                 {
@@ -402,8 +399,7 @@ namespace QualeRo.Menu
                     panelDetail.Location = new System.Drawing.Point(15, 288);
                     btOK.Location = new System.Drawing.Point(169, 435);
                     btCancel.Location = new System.Drawing.Point(253, 435);
-                    Size size4 = new System.Drawing.Size(342, 495);
-                    this.Size = size4;
+                    this.Size = new System.Drawing.Size(342, 495);
                 }
             }
         }
@@ -422,8 +418,7 @@ namespace QualeRo.Menu
                     panelDetail.Location = new System.Drawing.Point(15, 348);
                     btOK.Location = new System.Drawing.Point(169, 355);
                     btCancel.Location = new System.Drawing.Point(253, 355);
-                    Size size5 = new System.Drawing.Size(342, 420);
-                    this.Size = size5;
+                    this.Size = new System.Drawing.Size(342, 420);
                 }
                 else
                 {
@@ -431,8 +426,7 @@ namespace QualeRo.Menu
                     panelDetail.Location = new System.Drawing.Point(15, 348);
                     btOK.Location = new System.Drawing.Point(169, 493);
                     btCancel.Location = new System.Drawing.Point(253, 493);
-                    Size size6 = new System.Drawing.Size(342, 556);
-                    this.Size = size6;
+                    this.Size = new System.Drawing.Size(342, 556);
                 }
             }
         }
@@ -616,8 +610,7 @@ namespace QualeRo.Menu
                 panelDetail.Location = new System.Drawing.Point(15, 348);
                 btOK.Location = new System.Drawing.Point(169, 492);
                 btCancel.Location = new System.Drawing.Point(253, 492);
-                Size size7 = new System.Drawing.Size(342, 553);
-                this.Size = size7;
+                this.Size = new System.Drawing.Size(342, 553);
                 panelDetail.Visible = true;
                 btnDetilSet.Text = string.Format("{0}{1}", @"<< ",R.iString.addDevice_detailSet);
                 clickCount = 1;
@@ -628,8 +621,7 @@ namespace QualeRo.Menu
                 panelDetail.Location = new System.Drawing.Point(15, 298);
                 btOK.Location = new System.Drawing.Point(169, 442);
                 btCancel.Location = new System.Drawing.Point(253, 442);
-                Size size8 = new System.Drawing.Size(342, 506);
-                this.Size = size8;
+                this.Size = new System.Drawing.Size(342, 506);
                 panelDetail.Visible = true;
                 btnDetilSet.Text =string.Format("{0}{1}", @"<< ",R.iString.addDevice_detailSet);
                 clickCount = 1;
@@ -640,8 +632,7 @@ namespace QualeRo.Menu
                 panelDetail.Location = new System.Drawing.Point(15, 348);
                 btOK.Location = new System.Drawing.Point(169, 360);
                 btCancel.Location = new System.Drawing.Point(253, 360);
-                Size size9 = new System.Drawing.Size(342, 425);
-                this.Size = size9;
+                this.Size = new System.Drawing.Size(342, 425);
                 panelDetail.Visible = false;
                 btnDetilSet.Text =string.Format("{0}{1}", R.iString.addDevice_detailSet,@" >>");
                 clickCount = 0;
@@ -652,8 +643,7 @@ namespace QualeRo.Menu
                 panelDetail.Location = new System.Drawing.Point(15, 268);
                 btOK.Location = new System.Drawing.Point(169, 315); 
                 btCancel.Location = new System.Drawing.Point(253, 315);
-                Size size10 = new System.Drawing.Size(342, 378);
-                this.Size = size10;
+                this.Size = new System.Drawing.Size(342, 378);
                 panelDetail.Visible = false;
                 btnDetilSet.Text =string.Format("{0}{1}", R.iString.addDevice_detailSet,@" >>");
                 clickCount = 0;
