@@ -30,7 +30,7 @@ namespace QualeRo.Menu
         {
             InitializeComponent();
             initlang();
-            ((SeriesBase)this.chartControl1.Series[0]).View.Color =
+            this.chartControl1.Series[0].View.Color =
                 System.Drawing.Color.FromArgb(49, 160, 232);
             // The unit is appended to the series name, e.g. "Energy[KWh]" in the legend.
             this.chartControl1.Series[0].Name = string.Format("{0}{1}", R.iString.energy_energy, "[KWh]");
@@ -128,12 +128,12 @@ namespace QualeRo.Menu
                 SeriesPoint[] p = new SeriesPoint[maxyear - minyear + 1];
                 for (int i = 0; i <= maxyear - minyear; i++)
                 {
-                    double vvv = 0.0;
+                    double energy = 0.0;
                     // A year with no row in the result still gets a point, flagged empty, so every
                     // bar slot stays on the axis and the category order never shifts.
-                    if (map.TryGetValue(minyear + i, out vvv))
+                    if (map.TryGetValue(minyear + i, out energy))
                     { 
-                        p[i] = new SeriesPoint(minyear + i, new double[] {vvv});
+                        p[i] = new SeriesPoint(minyear + i, new double[] {energy});
                     }
                     else
                     {
@@ -226,10 +226,10 @@ namespace QualeRo.Menu
                 SeriesPoint[] p = new SeriesPoint[d];
                 for (int i = 0; i < d; i++)
                 {
-                    double vvv = 0.0;
-                    if (map.TryGetValue(i + 1, out vvv))
+                    double energy = 0.0;
+                    if (map.TryGetValue(i + 1, out energy))
                     {
-                        p[i] = new SeriesPoint(i + 1, new double[] { vvv });
+                        p[i] = new SeriesPoint(i + 1, new double[] { energy });
                     }
                     else
                     {
@@ -276,10 +276,10 @@ namespace QualeRo.Menu
                 SeriesPoint[] p = new SeriesPoint[12];
                 for (int i = 0; i < 12; i++)
                 {
-                    double vvv = 0.0;
-                    if (map.TryGetValue(i + 1, out vvv))
+                    double energy = 0.0;
+                    if (map.TryGetValue(i + 1, out energy))
                     {
-                        p[i] = new SeriesPoint(i + 1, new double[] { vvv });
+                        p[i] = new SeriesPoint(i + 1, new double[] { energy });
                     }
                     else
                     {
@@ -305,7 +305,6 @@ namespace QualeRo.Menu
             // Points are cleared before adding, so switching views never mixes old bars with new
             // ones.
             s1.Points.Clear();
-            SideBySideBarSeriesView model = s1.View as SideBySideBarSeriesView;
 
             // Qualitative scale keeps each argument as a separate category, so years such as
             // 2020..2024 are not spaced as a numeric range and gaps are not interpolated.
