@@ -29,8 +29,7 @@ namespace QualeRo.Menu
             get
             {
                 ItemObj selectedItem = (ItemObj)this.cbModulesList.SelectedItem;
-                int value = selectedItem.value;
-                return value;
+                return selectedItem.value;
             }
         }
 
@@ -213,11 +212,11 @@ namespace QualeRo.Menu
             table.Columns.Add(Model.R.iString.historyEvent_eventTime, typeof(DateTime));
             table.Columns.Add(Model.R.iString.historyEvent_eventDescrip, typeof(string));
 
-            foreach (Model.AlertData uphd in result)
+            foreach (Model.AlertData alert in result)
             {
                 DataRow row = table.NewRow();
-                row[0] = uphd.dtime;
-                row[1] = Monitor.MonitorManager.getInstance().parseAlertMessage(uphd);
+                row[0] = alert.dtime;
+                row[1] = Monitor.MonitorManager.getInstance().parseAlertMessage(alert);
                 table.Rows.Add(row);
             }
             return table;
