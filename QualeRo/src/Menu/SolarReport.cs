@@ -80,7 +80,7 @@ namespace QualeRo.Menu
             //生成其他模板.
             for (int i = 2; i <= DateTime.DaysInMonth(solarStationData.Year, solarStationData.Month); i++)
             {
-                HSSFSheet clonedSheet = (HSSFSheet)workbook.CloneSheet(0);
+                workbook.CloneSheet(0);
                 workbook.SetSheetName(i - 1, string.Format(iString.SolarReport_SheetName,i));
             }
 
@@ -288,15 +288,15 @@ namespace QualeRo.Menu
                 {
                     continue;
                 }
-                SolarExcelItem SolarExcelItem = new SolarExcelItem(item.id, item.name);
-                FillInvertorData(SolarExcelItem, invertorMonthEnergySunList);
-                DeviceDatas.Add(SolarExcelItem);
+                SolarExcelItem invertor = new SolarExcelItem(item.id, item.name);
+                FillInvertorData(invertor, invertorMonthEnergySunList);
+                DeviceDatas.Add(invertor);
 
                 // Must run after FillInvertorData, since it adds up this inverter's totals and day
                 // values.
-                FillUnitData(item, SolarExcelItem);
+                FillUnitData(item, invertor);
 
-                energy += SolarExcelItem.TotalEnergy;
+                energy += invertor.TotalEnergy;
             }
             energySum = energy.ToString("0.##");
 
