@@ -36,9 +36,9 @@ namespace QualeRo.Menu
             lbDeviceCount.Text = devices.Count.ToString();   //显示设备个数
 
             long size = 0;
-            // kb holds the byte count of one MB. For example, 1536 bytes shows "1.5 KB" and
+            // mb holds the byte count of one MB. For example, 1536 bytes shows "1.5 KB" and
             // 3145728 shows "3 MB".
-            const int kb = 1048576;
+            const int mb = 1048576;
             double capacity = 0;
             foreach (DeviceData device in devices)
             {
@@ -50,12 +50,12 @@ namespace QualeRo.Menu
 
             if (size < 1024)
                 lbDataSize.Text = size.ToString() + R.iString.stationProperty_bytes;
-            else if (size >= 1024 && size < 1048576)
+            else if (size >= 1024 && size < mb)
                 lbDataSize.Text = (Math.Round(size / 1024.0, 1)).ToString() + " KB";
-            else if (size >= 1048576 && size < kb * 1024)
-                lbDataSize.Text = (Math.Round(size / (kb * 1.00), 2)).ToString() + " MB";
+            else if (size >= mb && size < mb * 1024)
+                lbDataSize.Text = (Math.Round(size / (mb * 1.00), 2)).ToString() + " MB";
             else
-                lbDataSize.Text = (Math.Round(size / (kb * 1024.0), 2)).ToString() + " GB";
+                lbDataSize.Text = (Math.Round(size / (mb * 1024.0), 2)).ToString() + " GB";
             lbStationValume.Text = capacity.ToString() + " kW";
         }
 
