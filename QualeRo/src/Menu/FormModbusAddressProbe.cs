@@ -102,13 +102,13 @@ namespace QualeRo.Menu
             }
 
             // Count.
-            int value2 = 1;
-            if (ok && !int.TryParse(tbCount.Text, out value2))
+            int count = 1;
+            if (ok && !int.TryParse(tbCount.Text, out count))
             {
                 ok = false;
                 MessageBox.Show("个数必须为1-127！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            if (ok && (value2 < 1 || value2 > 127))
+            if (ok && (count < 1 || count > 127))
             {
                 ok = false;
                 MessageBox.Show("个数必须为1-127！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -118,7 +118,7 @@ namespace QualeRo.Menu
             {
                 // Both values have already been range-checked, so these casts cannot truncate.
                 result.StartAddress = (ushort)value;
-                result.Count = (ushort)value2;
+                result.Count = (ushort)count;
                 return result;
             }
             return null;
