@@ -19,7 +19,7 @@ namespace QualeRo.Menu
         private Label lbMessage;
         private CheckBox cbDeleteDevice;
         private UnitData mUnitData;
-        private bool bz;
+        private bool deleteDevicesInUnit;
 
         protected override void Dispose(bool disposing)
         {
@@ -110,8 +110,8 @@ namespace QualeRo.Menu
         /// </summary>
         public bool IsDeleteDevicesInUnit
         {
-            get { return bz; }
-            private set { bz = value; }
+            get { return deleteDevicesInUnit; }
+            private set { deleteDevicesInUnit = value; }
         }
 
         public FormDeleteUnit(UnitData unit)
