@@ -107,7 +107,7 @@ namespace QualeRo.Menu
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "光伏报表";
-            this.Load += new System.EventHandler(this.FormBatchExport_Load);
+            this.Load += new System.EventHandler(this.FormSolarReport_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -19,7 +19,7 @@ namespace QualeRo.Menu
             InitializeComponent();
         }
 
-        private void FormBatchExport_Load(object sender, EventArgs e)
+        private void FormSolarReport_Load(object sender, EventArgs e)
         {
             // Item index equals year minus 2016, and btExport_Click reverses that mapping, so both
             // must use the same start year.
