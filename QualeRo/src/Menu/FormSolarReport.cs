@@ -28,7 +28,7 @@ namespace QualeRo.Menu
                 cbYear.Items.Add(i);
             }
             // Throws if the current year is outside 2016 to 2098, because no item has that index.
-            cbYear.SelectedIndex = cbYear.SelectedIndex = DateTime.Now.Year - 2016;
+            cbYear.SelectedIndex = DateTime.Now.Year - 2016;
             cbMonth.SelectedIndex = DateTime.Now.Month - 1;
             tbProjectName.Text = Preference.Preference.ScreenTitle;
         }
