@@ -325,9 +325,7 @@ namespace QualeRo.Menu
                 #endregion
             }
 
-            FileInfo fileInfo = new FileInfo(tmpFile);
-
-            return fileInfo;
+            return new FileInfo(tmpFile);
         }
 
         /// <summary>
