@@ -61,8 +61,7 @@ namespace QualeRo.Menu {
               if (coding.GetByteCount(ch.ToString()) == 2)
                     dcount++;
             }
-            string w = str.PadRight(totalByteCount - dcount, c);
-            return w;
+            return str.PadRight(totalByteCount - dcount, c);
         }
     }
 
