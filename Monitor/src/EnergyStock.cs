@@ -13,7 +13,7 @@ namespace Monitor
         static EnergyStock instance = null;
         Queue<EnergyData> buffer = new Queue<EnergyData>();
         Thread consumeThread = null;
-        volatile bool existFlag = false;
+        volatile bool exitFlag = false;
 
         int mEnergyStockBeginHour;
         public int energyStockBeginHour
@@ -123,14 +123,14 @@ namespace Monitor
         {
             EnergyData data = null;
 
-            while (!existFlag)
+            while (!exitFlag)
             {
                 try
                 {
                     System.Threading.Monitor.Enter(lockObj);
                     // The flag is checked again under the lock, since exit() may have set it and
                     // pulsed after the loop test and before the lock was taken.
-                    if (buffer.Count == 0 && !existFlag)
+                    if (buffer.Count == 0 && !exitFlag)
                     {
                         log.Info("发电量队列无数据，消费者等待...");
                         // Waits until producer or exit pulses. The count is re-checked after
@@ -165,7 +165,7 @@ namespace Monitor
 
         internal void producer(int deviceId, DateTime dtime, string energy)
         {
-            if (existFlag)
+            if (exitFlag)
                 return;
             if (filter())
                 return;
@@ -216,7 +216,7 @@ namespace Monitor
             {
                 // The flag is set under the lock and then pulsed, so a waiting consumer wakes up
                 // and leaves its loop. Later producer calls are ignored.
-                existFlag = true;
+                exitFlag = true;
                 System.Threading.Monitor.Pulse(lockObj);
             }
         }

@@ -32,7 +32,7 @@ namespace Monitor
 
         private object lockObj = new object();//锁对象
         private Queue<PowerData> buffer = new Queue<PowerData>();
-        private volatile bool existFlag = false;//是否退出
+        private volatile bool exitFlag = false;//是否退出
         private Thread consumeThread = null;
 
         private PowerStock()
@@ -42,14 +42,14 @@ namespace Monitor
         private void consume()
         {
             PowerData data = null;
-            while (!existFlag)
+            while (!exitFlag)
             {
                 try
                 {
                     System.Threading.Monitor.Enter(lockObj);
-                    // existFlag is checked under the lock too, or an exit() between the loop test
+                    // exitFlag is checked under the lock too, or an exit() between the loop test
                     // and Enter pulses no one and the wait never ends.
-                    if (buffer.Count == 0 && !existFlag)
+                    if (buffer.Count == 0 && !exitFlag)
                     {
                         log.Info("功率队列无数据，消费者等待...");
                         // A single wait, with the count checked again after it, because exit wakes
@@ -60,7 +60,7 @@ namespace Monitor
                     if (buffer.Count == 0)
                     {
                         // The finally block still releases the lock before the loop test sees
-                        // existFlag.
+                        // exitFlag.
                         continue;
                     }
                     data = buffer.Dequeue();
@@ -94,7 +94,7 @@ namespace Monitor
 
         internal void producer(int deviceId, DateTime dtime, string power)
         {
-            if (existFlag) return;
+            if (exitFlag) return;
 
             //生产者
             if (System.Threading.Monitor.TryEnter(lockObj, 500))
@@ -136,7 +136,7 @@ namespace Monitor
             System.Threading.Monitor.Enter(lockObj);
             // Setting the flag under the lock before PulseAll wakes a waiting consumer so it can
             // exit. Later producer calls return early.
-            existFlag = true;
+            exitFlag = true;
             System.Threading.Monitor.PulseAll(lockObj);
             System.Threading.Monitor.Exit(lockObj);
         }
