@@ -49,6 +49,8 @@ namespace Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "qr" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "db"));
+            // Mono's file dialogs fall back to the desktop when the folder they remember is gone, and refuse to save or open while it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             AppDomain.CurrentDomain.SetData("DataDirectory", dir);
             DAO.DAO.executeNonQuery(DAO.DAO.CONNECT_STR_MAIN,
                 File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "main.sql")));
